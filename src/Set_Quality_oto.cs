@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityStandardAssets.ImageEffects;
 
 public class Set_Quality_oto : MonoBehaviour {
 

@@ -48,8 +48,7 @@ public class manager : MonoBehaviour
         ghanimat_koshtan = __ghanimat_koshtan;
         ghanimat_enfejar_tank = __ghanimat_enfejar_tank;
         ghanimat_tamam_kardan_moj = __ghanimat_tamam_kardan_moj;
-        // ghanimat_tamam_kardan_moj_jam is not copied here, so it keeps its previous static value,
-        // 0 if never set.
+        ghanimat_tamam_kardan_moj_jam = __ghanimat_tamam_kardan_moj_jam;
         ghanimat_moj_posht_sar_ham = __ghanimat_moj_posht_sar_ham;
         ghanimat_head_shoot_posht_sar_ham = __ghanimat_head_shoot_posht_sar_ham;
 

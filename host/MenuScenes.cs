@@ -1,0 +1,61 @@
+// The scenes of the menu: Quality_Check (the first), Menu and Loading.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    static void QualityCheck()
+    {
+        var cam = MainCamera();
+        GameScripts();
+        var g = Obj("Quality_Check");
+        Put<Quality_Check>(g);
+        Put<set_res>(g).cam = cam;
+    }
+
+    static void Menu()
+    {
+        var cam = MainCamera();
+        cam.gameObject.AddComponent<FPS>();
+        var scripts = GameScripts();
+        scripts.AddComponent<Calculator_Ghanimat>();
+        scripts.AddComponent<show_shojaat>().moj = 10;
+        Put<Quality_Check_Menu>("Quality_Check_Menu").cam = cam;
+        Put<Mosabeghe>("Mosabeghe")._active = false;
+        // The contest build's flag; this build is not the contest one.
+        var raya = Obj("Raya");
+        raya.SetActive(false);
+        raya.AddComponent<Raya>();
+
+        Put<feid_out>("feid_out").gameObject.AddComponent<Image>();
+        Put<show_hide_image_revyat>("image_revyat").gameObject.AddComponent<Image>();
+        Put<active_deactive>("active_deactive");
+        Put<efect_key>("efect_key");
+
+        var loading = Obj("Loading", Canvas);
+        loading.AddComponent<Image>();
+        loading.AddComponent<Loading>().sprite = Sprites("loading", 8);
+        var open = Put<open_scene>("open_scene");
+        open.ldng = loading.GetComponent<Loading>();
+        Click("open_scene.open(Main)", () => open.open("Main"));
+        Click("open_scene.open_clear(Menu)", () => open.open_clear("Menu"));
+        Click("open_scene.open_url", () => open.open_url(server));
+        Click("open_scene.active_panel(panel_exit_app)", () => open.active_panel(open.panel_exit_app.gameObject));
+        Click("open_scene.de_active_panel(panel_exit_app)", () => open.de_active_panel(open.panel_exit_app.gameObject));
+        Click("open_scene.Exit_app", open.Exit_app);
+
+        var menu = Put<set_ghanimat_shojaat_menu>("set_ghanimat_shojaat_menu");
+        Click("set_ghanimat_shojaat_menu._set", menu._set);
+        Put<set_gh_sh>("set_gh_sh");
+    }
+
+    static void Loading()
+    {
+        var cam = MainCamera();
+        GameScripts();
+        Put<quality_set_res>("quality_set_res").cam = cam;
+        var loading = Obj("Loading", Canvas);
+        loading.AddComponent<Image>();
+        loading.AddComponent<Loading>().sprite = Sprites("loading", 8);
+    }
+}

@@ -1,0 +1,53 @@
+// A fresh game for one test: its own save folder, the host's scenes, the host's commands.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+sealed class Game : IDisposable
+{
+    readonly string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+    readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+    public readonly Commands Commands;
+
+    /// <summary>Starts at the first scene; prefs are lines of a PlayerPrefs file saved before.</summary>
+    public Game(string prefs = null, int? memory = null)
+    {
+        Directory.CreateDirectory(data);
+        if (prefs != null) File.WriteAllText(Path.Combine(data, "PlayerPrefs.txt"), prefs);
+        Environment.SetEnvironmentVariable("UNITY_DATA", data);
+        SystemInfo.SetSystemMemorySize(memory);
+        Engine.Reset();
+        Scenes.Register(null);
+        Console.SetOut(output);
+        Commands = new Commands(output);
+        Engine.LoadScene(Scenes.First);
+    }
+
+    /// <summary>Runs host commands; gives what they and the scripts printed.</summary>
+    public string Run(params string[] lines)
+    {
+        output.GetStringBuilder().Clear();
+        foreach (var line in lines) Commands.Run(line);
+        return output.ToString();
+    }
+
+    /// <summary>Saves a number the way the game's __code does.</summary>
+    public static void Save(string key, int value)
+    {
+        var code = GameObject.FindWithTag("gamescripts").GetComponent<code_16>();
+        PlayerPrefs.SetString(key, code.code(value.ToString(), true));
+        PlayerPrefs.SetString(key + "__2", code.code(value.ToString(), false));
+    }
+
+    public void Dispose()
+    {
+        Engine.Reset();
+        Console.SetOut(console);
+        SystemInfo.SetSystemMemorySize(null);
+        Directory.Delete(data, true);
+    }
+}
