@@ -6,6 +6,7 @@ namespace UnityEngine.AI
     {
         Vector3 target;
         bool hasTarget, stopped;
+        public int avoidancePriority = 50;
         public float speed = 3.5f, angularSpeed = 120, acceleration = 8, stoppingDistance, radius = 0.5f, height = 2, baseOffset;
         public bool updatePosition = true, updateRotation = true, autoBraking = true;
         public Vector3 velocity { get; set; }

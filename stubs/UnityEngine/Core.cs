@@ -235,6 +235,8 @@ namespace UnityEngine
         public static bool supportsShadows => false;
         public static bool supportsSparseTextures => false;
         public static bool supportsVertexPrograms => true;
+        public static bool supports3DTextures => true;
+        public static bool supports3DRenderTextures => false;
         public static bool supportsAccelerometer => false;
         public static bool supportsGyroscope => false;
         public static bool supportsVibration => false;

@@ -85,6 +85,13 @@ namespace UnityEngine
         public static Vector3 Max(Vector3 a, Vector3 b) => new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z));
     }
 
+    public struct Vector4
+    {
+        public float x, y, z, w;
+        public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+        public static implicit operator Vector4(Vector3 v) => new Vector4(v.x, v.y, v.z, 0);
+    }
+
     public struct Quaternion
     {
         public float x, y, z, w;
@@ -212,6 +219,7 @@ namespace UnityEngine
         public static float Pow(float a, float b) => (float)Math.Pow(a, b);
         public static float Log(float v) => (float)Math.Log(v);
         public static float Log(float v, float b) => (float)Math.Log(v, b);
+        public static float Log10(float v) => (float)Math.Log10(v);
         public static float Sign(float v) => v >= 0 ? 1f : -1f;
         public static float Min(float a, float b) => a < b ? a : b;
         public static float Max(float a, float b) => a > b ? a : b;

@@ -24,6 +24,8 @@ namespace UnityEngine
         public void SetFloat(string n, float f) => properties[n] = f;
         public float GetFloat(string n) => properties.TryGetValue(n, out var v) ? (float)v : 0f;
         public void SetTexture(string n, Texture t) => properties[n] = t;
+        public void SetVector(string n, Vector4 v) => properties[n] = v;
+        public Vector4 GetVector(string n) => properties.TryGetValue(n, out var v) ? (Vector4)v : default;
         public bool HasProperty(string n) => true;
     }
 
