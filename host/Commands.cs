@@ -41,9 +41,11 @@ public class Commands
 
     void Click(string name)
     {
-        var button = Active(name)?.GetComponent<Button>();
-        if (button == null || !button.interactable) { output.WriteLine("no active button " + name); return; }
-        button.onClick.Invoke();
+        var target = Active(name);
+        var button = target?.GetComponent<Button>();
+        if (button != null && button.interactable) button.onClick.Invoke();
+        else if (target != null && target.GetComponent<Collider>() != null) target.SendMessage("OnMouseUp", null, SendMessageOptions.DontRequireReceiver);
+        else { output.WriteLine("no active button " + name); return; }
         Engine.Frame(FrameTime);
     }
 

@@ -93,6 +93,12 @@ namespace UnityEngine
             foreach (var b in Live<MonoBehaviour>()) if (b.started) Call(b, "Update");
             RunCoroutines();
             foreach (var agent in Live<AI.NavMeshAgent>()) agent.Walk(Time.deltaTime);
+            foreach (var animator in Live<Animator>())
+                foreach (var b in animator.GetComponents<MonoBehaviour>().Where(b => b.started && b.enabled))
+                {
+                    Call(b, "OnAnimatorMove");
+                    Call(b, "OnAnimatorIK", 0);
+                }
             foreach (var b in Live<MonoBehaviour>()) if (b.started) Call(b, "LateUpdate");
             guiLabels.Clear();
             foreach (var b in Live<MonoBehaviour>()) if (b.started) Call(b, "OnGUI");
@@ -134,6 +140,7 @@ namespace UnityEngine
                 pendingScene = null; pendingOperation = null;
                 LoadScene(name);
                 op?.Finish();
+                objects.RemoveAll(g => g.destroyed);
             }
         }
 
