@@ -13,15 +13,16 @@ sealed class Game : IDisposable
     readonly TextWriter console = Console.Out;
     public readonly Commands Commands;
 
-    /// <summary>Starts at the first scene; prefs are lines of a PlayerPrefs file saved before.</summary>
-    public Game(string prefs = null, int? memory = null)
+    /// <summary>Starts at the first scene; prefs are lines of a PlayerPrefs file saved before; the URL
+    /// fields point at server, where one is given.</summary>
+    public Game(string prefs = null, int? memory = null, GameServer server = null)
     {
         Directory.CreateDirectory(data);
         if (prefs != null) File.WriteAllText(Path.Combine(data, "PlayerPrefs.txt"), prefs);
         Environment.SetEnvironmentVariable("UNITY_DATA", data);
         SystemInfo.SetSystemMemorySize(memory);
         Engine.Reset();
-        Scenes.Register(null);
+        Scenes.Register(server?.Url);
         Console.SetOut(output);
         Commands = new Commands(output);
         Engine.LoadScene(Scenes.First);

@@ -1,0 +1,35 @@
+// The server stand-in, started for one test on a free port of 127.0.0.1.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+
+sealed class GameServer : IDisposable
+{
+    readonly Process process;
+    public readonly string Url;
+
+    public GameServer()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        Url = "http://127.0.0.1:" + port + "/";
+        var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
+        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Server.dll"));
+        start.ArgumentList.Add(port.ToString());
+        process = Process.Start(start);
+        string line;
+        while ((line = process.StandardOutput.ReadLine()) != null && !line.StartsWith("game server stand-in on")) { }
+        if (line == null) throw new InvalidOperationException("the server stand-in did not start");
+        process.StandardOutput.ReadToEndAsync();
+    }
+
+    public void Dispose()
+    {
+        process.Kill(true);
+        process.WaitForExit();
+    }
+}
