@@ -10,6 +10,9 @@ namespace UnityEngine.AI
         public float speed = 3.5f, angularSpeed = 120, acceleration = 8, stoppingDistance, radius = 0.5f, height = 2, baseOffset;
         public bool updatePosition = true, updateRotation = true, autoBraking = true;
         public Vector3 velocity { get; set; }
+        public Vector3 desiredVelocity => hasTarget && !stopped ? (new Vector3(target.x, transform.position.y, target.z) - transform.position).normalized * speed : Vector3.zero;
+        /// <summary>A straight path: no corners between the agent and the target.</summary>
+        public bool CalculatePath(Vector3 p, NavMeshPath path) { path.corners = new Vector3[0]; return true; }
         public Vector3 destination { get => hasTarget ? target : transform.position; set => SetDestination(value); }
         public bool SetDestination(Vector3 p) { target = p; hasTarget = true; stopped = false; return true; }
         public bool hasPath => hasTarget;
@@ -38,6 +41,7 @@ namespace UnityEngine.AI
         }
     }
 
+    public class NavMeshPath { public Vector3[] corners = new Vector3[0]; }
     public class NavMeshObstacle : Behaviour { public bool carving; }
     public struct NavMeshHit { public Vector3 position; public float distance; }
     public static class NavMesh

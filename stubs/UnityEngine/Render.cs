@@ -194,6 +194,7 @@ namespace UnityEngine
         public bool IsName(string name) => Animator.StringToHash(name) == hash;
         public int fullPathHash => hash;
         public int shortNameHash => hash;
+        public int tagHash => hash;
         public bool IsTag(string tag) => false;
     }
 
