@@ -28,7 +28,7 @@ public class Commands
             case "click": Click(rest); break;
             case "type": Type(rest); break;
             case "key": Key(rest); break;
-            case "aim": output.WriteLine("aim: the player's view waits for the player controller"); break;
+            case "aim": Aim(rest); break;
             case "wait": Wait(float.Parse(rest, CultureInfo.InvariantCulture)); break;
             case "show": Show(); break;
             case "quit": Engine.Quit(); Ended = true; break;
@@ -71,6 +71,29 @@ public class Commands
         if (!Enum.TryParse<KeyCode>(key, out var code)) { output.WriteLine("unknown key " + key); return; }
         Engine.SetInput(down: new[] { code });
         Engine.Frame(FrameTime);
+    }
+
+    /// <summary>Turns the player's view to the object, as a drag on the screen would: the drag's
+    /// Mouse X and Mouse Y, a few frames until the view settles on it.</summary>
+    void Aim(string name)
+    {
+        var target = Active(name);
+        var view = UnityEngine.Object.FindObjectOfType<TPSA_PlayerCamera>();
+        if (target == null || view == null) { output.WriteLine("nothing to aim at " + name); return; }
+        var collider = target.GetComponent<Collider>();
+        for (int i = 0; i < 4; i++)
+        {
+            var to = (collider != null ? collider.bounds.center : target.transform.position) - view.transform.position;
+            float yaw = Mathf.Atan2(to.x, to.z) * Mathf.Rad2Deg;
+            float pitch = -Mathf.Atan2(to.y, new Vector2(to.x, to.z).magnitude) * Mathf.Rad2Deg;
+            var now = view.transform.eulerAngles;
+            Engine.SetInput(axes: new System.Collections.Generic.Dictionary<string, float>
+            {
+                ["Mouse X"] = Mathf.DeltaAngle(now.y, yaw) / view.Sensitivity,
+                ["Mouse Y"] = -Mathf.DeltaAngle(now.x, pitch) / view.Sensitivity,
+            });
+            Engine.Frame(FrameTime);
+        }
     }
 
     public void Wait(float seconds)

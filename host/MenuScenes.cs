@@ -54,6 +54,7 @@ public static partial class Scenes
         var cam = MainCamera();
         GameScripts();
         Put<quality_set_res>("quality_set_res").cam = cam;
+        Obj("Open_in_loading").AddComponent<Open_in_loading>();
         var loading = Obj("Loading", Canvas);
         loading.AddComponent<Image>();
         loading.AddComponent<Loading>().sprite = Sprites("loading", 8);

@@ -24,6 +24,7 @@ public static partial class Scenes
         Scene("Quality_Check", QualityCheck);
         Scene("Menu", Menu);
         Scene("Loading", Loading);
+        foreach (var map in new[] { "Main", "Main_2", "Main_3", "Main_4" }) Scene(map, Battle);
     }
 
     static void Scene(string name, Action build) => Engine.RegisterScene(name, () =>

@@ -1,0 +1,111 @@
+// The battle scenes Main, Main_2, Main_3 and Main_4: one map each, built alike; the scene's name
+// picks the wave counter (moj, moj2, moj3, moj4).
+using System.Linq;
+using UnityEngine;
+
+public static partial class Scenes
+{
+    static readonly string[] gunNames = { "kolt", "ak47", "rpg", "rpk", "svd", "narenjak", "j3", "kheybar", "narenjakandaz", "mp5" };
+
+    static void Battle()
+    {
+        var scripts = GameScripts();
+        scripts.AddComponent<Set_Quality_oto>();
+        BattlePlayer();
+    }
+
+    /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>
+    static TPSA_PlayerController BattlePlayer()
+    {
+        var player = new GameObject("Player", typeof(Animator), typeof(CapsuleCollider)) { tag = "Player" };
+        var spine = Obj("MiddleSpine", player.transform);
+        spine.transform.localPosition = new Vector3(0, 1.2f, 0);
+
+        var cam = new GameObject("MainCamera", typeof(Camera), typeof(AudioListener)) { tag = "MainCamera" };
+        var view = cam.AddComponent<TPSA_PlayerCamera>();
+        view.Player = player.transform;
+        cam.AddComponent<SphereCollider>().isTrigger = true;
+        cam.AddComponent<Rigidbody>().isKinematic = true;
+        Put<larzesh_camera>(cam);
+
+        var weapons = Obj("Weapons", player.transform).AddComponent<TPSA_WeaponController>();
+        weapons.Weapons = gunNames.Select((name, i) => Gun(name, i, player.transform)).ToArray();
+
+        var aim = player.AddComponent<TPSA_AimController>();
+        aim.MiddleSpine = spine.transform;
+        aim.PCamera = view;
+        var pc = Put<TPSA_PlayerController>(player);
+        pc.PWController = weapons;
+        pc.PCamera = view;
+        pc.AimController = aim;
+        var hands = Put<IK_Dast_Chsp>(player);
+        hands.guns = weapons.Weapons.Take(5).Select(w => w.WeaponGM).ToArray();
+        hands.makan_dast = hands.guns.Select(g => Obj("makan_dast", g.transform).transform).ToArray();
+        Put<joon_bazikon>(player);
+
+        var gui = Put<TPSA_PlayerGUI>("TPSA_PlayerGUI");
+        gui.PController = pc;
+        gui.WeaponBullets = Enumerable.Range(0, 4).Select(i => (Texture)Asset(typeof(Texture), "WeaponBullets_" + i)).ToArray();
+        var reload = Put<reload_gun>("reload_gun");
+        reload.PWController = weapons;
+        reload.pw = pc;
+        reload.ac = gunNames.Select(n => (AudioClip)Asset(typeof(AudioClip), "reload_" + n)).ToArray();
+        reload.ac_shoot = gunNames.Select(n => (AudioClip)Asset(typeof(AudioClip), "shoot_" + n)).ToArray();
+        var select = Put<_select_gun>("_select_gun");
+        select.t_pc = pc;
+        var hits = Put<TPSA_HitParticle>("TPSA_HitParticle");
+        hits.blood_speed_on = hits.blood_speed_off = 0.1f;
+        hits.parent_helal = Obj("parent_helal", Canvas).transform;
+        Obj("helal", hits.parent_helal).AddComponent<UnityEngine.UI.Image>();
+
+        Click("TPSA_PlayerController.click_neshastan", pc.click_neshastan);
+        Click("reload_gun.click_kheshab_avaz_kardan", reload.click_kheshab_avaz_kardan);
+        Click("reload_gun.__start", reload.__start);
+        for (int i = 0; i < gunNames.Length; i++)
+        {
+            int gun = i;
+            Click("_select_gun.__set_guns(" + gun + ")", () => { select.__set_guns(gun); pc.ChangeWeapon(gun); });
+        }
+        return pc;
+    }
+
+    /// <summary>One weapon of the soldier: its model in his hands, its magazine, its shots.</summary>
+    static TPSA_WeaponConfig Gun(string name, int id, Transform player)
+    {
+        int[] magazine = { 7, 30, 1, 75, 7, 1, 20, 30, 6, 30 };
+        int[] kill = { 4, 3, 1, 3, 1, 1, 3, 3, 1, 4 };
+        var bullet = new[] { TPSA_BulletType.Type.Pistol, TPSA_BulletType.Type.AK47, TPSA_BulletType.Type.RocketLauncher,
+            TPSA_BulletType.Type.AK47, TPSA_BulletType.Type.Sniper, TPSA_BulletType.Type.Grenade, TPSA_BulletType.Type.M4A1,
+            TPSA_BulletType.Type.AK47, TPSA_BulletType.Type.Grenade, TPSA_BulletType.Type.UMP45 }[id];
+        var model = Obj(name, player);
+        model.transform.localPosition = new Vector3(0.3f, 1.3f, 0.4f);
+        model.SetActive(false);
+        var w = new TPSA_WeaponConfig
+        {
+            Name = name, WeaponId = id, BulletType = bullet, HasWeapon = true, WeaponGM = model, Weapon = model.transform,
+            MaxBullets = magazine[id], tir_counter_dead = kill[id], ShootRange = 300, Power = 40, Damage = 10,
+            Timeouttir = bullet == TPSA_BulletType.Type.Pistol || bullet == TPSA_BulletType.Type.Sniper ? 0.5f : 0.1f,
+            FireType = TPSA_FireType.Type.Raycast, WeaponGUI = (Texture)Asset(typeof(Texture), "gui_" + name),
+        };
+        if (id == 2 || id == 5 || id == 8)
+        {
+            w.FireType = TPSA_FireType.Type.Physics;
+            w.Timeouttir = 1;
+            w.PhysicsFireObjectPosition = model.transform;
+            w.PhysicsFireObject = Engine.Prefab(() =>
+            {
+                var shot = new GameObject(name + "_tir", typeof(rpg_barkhord));
+                shot.AddComponent<SphereCollider>().radius = 0.2f;
+                shot.GetComponent<SphereCollider>().isTrigger = true;
+                shot.AddComponent<Rigidbody>().useGravity = id != 2;
+                var barkhord = shot.GetComponent<rpg_barkhord>();
+                Fill(barkhord);
+                barkhord.bool_narenjak = id == 5;
+                barkhord.bool_narenjak_andaz = id == 8;
+                barkhord.time_particle = 1;
+                return shot;
+            });
+        }
+        return w;
+    }
+}
