@@ -11,7 +11,7 @@ public static partial class Scenes
     {
         var scripts = GameScripts();
         scripts.AddComponent<Set_Quality_oto>();
-        BattlePlayer();
+        var pc = BattlePlayer();
     }
 
     /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>
