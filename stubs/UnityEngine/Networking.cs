@@ -19,6 +19,7 @@ namespace UnityEngine
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         readonly Task<(byte[] body, string error)> request;
+        readonly int startFrame = Time.frameCount;
         public string url { get; }
 
         public WWW(string url) : this(url, (WWWForm)null) { }
@@ -46,7 +47,7 @@ namespace UnityEngine
 
         (byte[] body, string error) Result { get { request.Wait(); return request.Result; } }
         public bool isDone { get { request.Wait(); return true; } }
-        public override bool keepWaiting => !isDone;
+        public override bool keepWaiting => Time.frameCount == startFrame || !isDone;
         public float progress => isDone ? 1f : 0f;
         public string error => Result.error;
         public byte[] bytes => Result.body;
