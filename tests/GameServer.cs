@@ -4,11 +4,17 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 
 sealed class GameServer : IDisposable
 {
     readonly Process process;
     public readonly string Url;
+    readonly StringBuilder log = new StringBuilder();
+
+    /// <summary>The requests the server has had, one a line, as it prints them.</summary>
+    public string Log { get { lock (log) return log.ToString(); } }
 
     public GameServer()
     {
@@ -24,7 +30,10 @@ sealed class GameServer : IDisposable
         string line;
         while ((line = process.StandardOutput.ReadLine()) != null && !line.StartsWith("game server stand-in on")) { }
         if (line == null) throw new InvalidOperationException("the server stand-in did not start");
-        process.StandardOutput.ReadToEndAsync();
+        Task.Run(() =>
+        {
+            while ((line = process.StandardOutput.ReadLine()) != null) lock (log) log.AppendLine(line);
+        });
     }
 
     public void Dispose()
