@@ -43,7 +43,7 @@ public class Commands
     {
         var target = Active(name);
         var button = target?.GetComponent<Button>();
-        if (button != null && button.interactable) button.onClick.Invoke();
+        if (button != null && button.enabled && button.interactable) button.onClick.Invoke();
         else if (target != null && target.GetComponent<Collider>() != null) target.SendMessage("OnMouseUp", null, SendMessageOptions.DontRequireReceiver);
         else { output.WriteLine("no active button " + name); return; }
         Engine.Frame(FrameTime);
