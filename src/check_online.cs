@@ -43,6 +43,14 @@ public class check_online : MonoBehaviour {
 
 	}
 
+	void Start () {
+		if (Mosabeghe.active) {
+			url_check_online = url_check_online_mosabeghe;
+		}
+		code_decode = GameObject.FindWithTag ("gamescripts");
+		StartCoroutine (delay_check (0));
+	}
+
 	IEnumerator delay_check(int t)
 	{
 		yield return new WaitForSeconds(t);
