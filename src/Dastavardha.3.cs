@@ -26,11 +26,6 @@ public partial class Dastavardha : MonoBehaviour
         // in the project.
         code_decode = GameObject.FindWithTag("gamescripts");
 
-        // This runs before pm is created and before the three button labels below are converted.
-        // Anything it reads from pm or from the matn_btn_ fields sees them as they were before
-        // Start, and moving this call lower would change that.
-        show_dastavardha();
-
         // One converter instance serves every ToPersian call in the rest of this method.
         pm = new PersianMaker();
 
@@ -51,6 +46,7 @@ public partial class Dastavardha : MonoBehaviour
         // conversion and the strip to match the other two.
         matn_btn_kast = pm.ToPersian(matn_btn_kast);
         matn_btn_kast = matn_btn_kast.Replace("\n", "");
+        show_dastavardha();
 
 
         //jayeze 1
