@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 var port = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_PORT") ?? "8580";
@@ -68,8 +69,9 @@ Text("/get_score_mosabeghe.php", f => contest.ContestBoard(Codec.Num(f["sh"])));
 Route("/image/Image_Mosabeghe.png", f => Results.Bytes(png, "image/png"));
 Route("/url", f => Results.Bytes(png, "image/png"));
 
+app.Start();
 Console.WriteLine("game server stand-in on http://127.0.0.1:" + port + "/");
-app.Run();
+app.WaitForShutdown();
 
 // The posted form (and query string); a field posted twice reads as its last value.
 sealed class Form
