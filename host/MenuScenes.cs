@@ -48,6 +48,7 @@ public static partial class Scenes
         Click("set_ghanimat_shojaat_menu._set", menu._set);
         Put<set_gh_sh>("set_gh_sh");
         MenuNet(scripts);
+        MenuDastavard(scripts);
     }
 
     static void Loading()

@@ -50,6 +50,7 @@ public class MenuNetTests
         using var server = new GameServer();
         using var game = new Game(server: server);
         game.Run("wait 1");
+        PlayerPrefs.SetInt("action2", 1);
         Game.Save("__SH", 600);
         var screen = game.Run("wait 2", "show");
         Assert.Contains("txt_rotbe: 1", screen);
@@ -68,6 +69,7 @@ public class MenuNetTests
         using var server = new GameServer();
         using var game = new Game(server: server);
         game.Run("wait 1");
+        PlayerPrefs.SetInt("action2", 1);
         PlayerPrefs.SetString("player_name", "Ali");
         Game.Save("__GH", 4321);
         Game.Save("__SH", 55);
@@ -107,6 +109,7 @@ public class MenuNetTests
         using var server = new GameServer();
         using var game = new Game(server: server);
         game.Run("wait 1");
+        PlayerPrefs.SetInt("action2", 1);
         PlayerPrefs.SetString("player_name", name);
         Game.Save("__SH", 300);
         var screen = game.Run("wait 2", "click sabte_name.sabt", "wait 1", "show");
