@@ -107,3 +107,19 @@ public class AdListener : AndroidJavaProxy
         Debug.Log("Banner Ad, remove ads requested");
     }
 }
+
+public class InterstitialAdListener : AndroidJavaProxy
+{
+	public InterstitialAdListener() : base("ir.adad.client.InterstitialAdListener")
+	{ }
+
+	void onAdLoaded()
+	{
+		Debug.Log ("Interstitial ad loaded");
+	}
+	
+	void onAdFailedToLoad()
+	{
+		Debug.Log ("Interstitial ad failed to load");
+	}
+}
