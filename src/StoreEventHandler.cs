@@ -53,6 +53,9 @@ public class StoreEventHandler : MonoBehaviour {
 	void Start () {
 		code_decode = GameObject.FindWithTag ("gamescripts");
 	}
+	void OnDestroy () {
+		StoreEvents.OnMarketPurchase -= onMarketPurchase;
+	}
 
 
 	public StoreEventHandler() {
