@@ -49,6 +49,7 @@ public static partial class Scenes
         Put<set_gh_sh>("set_gh_sh");
         MenuNet(scripts);
         MenuDastavard(scripts);
+        MenuShop(scripts);
     }
 
     static void Loading()
