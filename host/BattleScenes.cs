@@ -11,7 +11,10 @@ public static partial class Scenes
     {
         var scripts = GameScripts();
         scripts.AddComponent<Set_Quality_oto>();
+        var open = OpenScene();
+        Click("open_scene.open(Menu)", () => open.open("Menu"));
         var pc = BattlePlayer();
+        BattleEnemies(pc);
     }
 
     /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>
@@ -25,8 +28,13 @@ public static partial class Scenes
         var view = cam.AddComponent<TPSA_PlayerCamera>();
         view.Player = player.transform;
         cam.AddComponent<SphereCollider>().isTrigger = true;
+        cam.GetComponent<SphereCollider>().radius = 1.5f;
         cam.AddComponent<Rigidbody>().isKinematic = true;
-        Put<larzesh_camera>(cam);
+        var shake = cam.AddComponent<larzesh_camera>();
+        shake.blood = Obj("blood_larzesh", Canvas).AddComponent<UnityEngine.UI.Image>();
+        shake.blood.gameObject.SetActive(false);
+        Fill(shake);
+        shake.blood_speed_on = shake.blood_speed_off = 0.1f;
 
         var weapons = Obj("Weapons", player.transform).AddComponent<TPSA_WeaponController>();
         weapons.Weapons = gunNames.Select((name, i) => Gun(name, i, player.transform)).ToArray();
@@ -97,12 +105,13 @@ public static partial class Scenes
                 var shot = new GameObject(name + "_tir", typeof(rpg_barkhord));
                 shot.AddComponent<SphereCollider>().radius = 0.2f;
                 shot.GetComponent<SphereCollider>().isTrigger = true;
-                shot.AddComponent<Rigidbody>().useGravity = id != 2;
+                shot.AddComponent<Rigidbody>().useGravity = false;
                 var barkhord = shot.GetComponent<rpg_barkhord>();
                 Fill(barkhord);
                 barkhord.bool_narenjak = id == 5;
                 barkhord.bool_narenjak_andaz = id == 8;
                 barkhord.time_particle = 1;
+                barkhord.speed_curve = barkhord.speed_curve_narenjak_andaz = 1;
                 return shot;
             });
         }

@@ -74,23 +74,25 @@ public class Commands
     }
 
     /// <summary>Turns the player's view to the object, as a drag on the screen would: the drag's
-    /// Mouse X and Mouse Y, a few frames until the view settles on it.</summary>
+    /// Mouse X and Mouse Y, frame after frame until the view settles on it (ten at most).</summary>
     void Aim(string name)
     {
         var target = Active(name);
         var view = UnityEngine.Object.FindObjectOfType<TPSA_PlayerCamera>();
         if (target == null || view == null) { output.WriteLine("nothing to aim at " + name); return; }
         var collider = target.GetComponent<Collider>();
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < 10 && target; i++)
         {
             var to = (collider != null ? collider.bounds.center : target.transform.position) - view.transform.position;
             float yaw = Mathf.Atan2(to.x, to.z) * Mathf.Rad2Deg;
             float pitch = -Mathf.Atan2(to.y, new Vector2(to.x, to.z).magnitude) * Mathf.Rad2Deg;
             var now = view.transform.eulerAngles;
+            float x = Mathf.DeltaAngle(now.y, yaw), y = Mathf.DeltaAngle(now.x, pitch);
+            if (i > 0 && Mathf.Abs(x) < 0.05f && Mathf.Abs(y) < 0.05f) break;
             Engine.SetInput(axes: new System.Collections.Generic.Dictionary<string, float>
             {
-                ["Mouse X"] = Mathf.DeltaAngle(now.y, yaw) / view.Sensitivity,
-                ["Mouse Y"] = -Mathf.DeltaAngle(now.x, pitch) / view.Sensitivity,
+                ["Mouse X"] = x / view.Sensitivity,
+                ["Mouse Y"] = -y / view.Sensitivity,
             });
             Engine.Frame(FrameTime);
         }

@@ -32,11 +32,7 @@ public static partial class Scenes
         Put<active_deactive>("active_deactive");
         Put<efect_key>("efect_key");
 
-        var loading = Obj("Loading", Canvas);
-        loading.AddComponent<Image>();
-        loading.AddComponent<Loading>().sprite = Sprites("loading", 8);
-        var open = Put<open_scene>("open_scene");
-        open.ldng = loading.GetComponent<Loading>();
+        var open = OpenScene();
         Click("open_scene.open(Main)", () => open.open("Main"));
         Click("open_scene.open_clear(Menu)", () => open.open_clear("Menu"));
         Click("open_scene.open_url", () => open.open_url(server));
@@ -47,6 +43,17 @@ public static partial class Scenes
         var menu = Put<set_ghanimat_shojaat_menu>("set_ghanimat_shojaat_menu");
         Click("set_ghanimat_shojaat_menu._set", menu._set);
         Put<set_gh_sh>("set_gh_sh");
+    }
+
+    /// <summary>The scene's navigation, with its loading spinner and exit panel.</summary>
+    static open_scene OpenScene()
+    {
+        var loading = Obj("Loading", Canvas);
+        loading.AddComponent<Image>();
+        loading.AddComponent<Loading>().sprite = Sprites("loading", 8);
+        var open = Put<open_scene>("open_scene");
+        open.ldng = loading.GetComponent<Loading>();
+        return open;
     }
 
     static void Loading()

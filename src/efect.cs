@@ -33,6 +33,7 @@ public class efect : MonoBehaviour {
 
     public void efect_scal(float temp_int)
     {
+        StartCoroutine(delay(temp_int));
         
     }
  IEnumerator delay(float temp_int)

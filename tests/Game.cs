@@ -44,6 +44,18 @@ sealed class Game : IDisposable
         PlayerPrefs.SetString(key + "__2", code.code(value.ToString(), false));
     }
 
+    /// <summary>Reads a number of the save format, as the game's __decode does for a valid pair.</summary>
+    public static int Load(string key) =>
+        int.Parse(GameObject.FindWithTag("gamescripts").GetComponent<decode_16>().decode(PlayerPrefs.GetString(key), false));
+
+    /// <summary>From the menu into the battle scene, with these numbers saved first.</summary>
+    public void Battle(string scene = "Main", params (string key, int value)[] saves)
+    {
+        Run("wait 2");
+        foreach (var (key, value) in saves) Save(key, value);
+        Run("click open_scene.open(" + scene + ")", "wait 4");
+    }
+
     public void Dispose()
     {
         Engine.Reset();
