@@ -47,6 +47,7 @@ public static partial class Scenes
         var menu = Put<set_ghanimat_shojaat_menu>("set_ghanimat_shojaat_menu");
         Click("set_ghanimat_shojaat_menu._set", menu._set);
         Put<set_gh_sh>("set_gh_sh");
+        MenuKharid(scripts);
     }
 
     static void Loading()

@@ -559,7 +559,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_kolt()
 	{
-	for(int i =int.Parse(txt_kolt.text) ; i<__decode("__b_kolt") ; i++)
+	for(int i =int.Parse(txt_kolt.text) ; i<=__decode("__b_kolt") ; i++)
 	{
 	 txt_kolt.text = i.ToString() ;
 	 // A wait this short still yields at least one frame, so the counter rises by about one per
@@ -576,7 +576,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_ak47()
 	{
-	for(int i =int.Parse(txt_ak47.text) ; i<__decode("__b_ak47") ; i++)
+	for(int i =int.Parse(txt_ak47.text) ; i<=__decode("__b_ak47") ; i++)
 	{
 	 txt_ak47.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -592,7 +592,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_rpg()
 	{
-	for(int i =int.Parse(txt_rpg.text) ; i<__decode("__b_rpg") ; i++)
+	for(int i =int.Parse(txt_rpg.text) ; i<=__decode("__b_rpg") ; i++)
 	{
 	 txt_rpg.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -608,7 +608,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_rpk()
 	{
-	for(int i =int.Parse(txt_rpk.text) ; i<__decode("__b_rpk") ; i++)
+	for(int i =int.Parse(txt_rpk.text) ; i<=__decode("__b_rpk") ; i++)
 	{
 	 txt_rpk.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -623,7 +623,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_svd()
 	{
-	for(int i =int.Parse(txt_svd.text) ; i<__decode("__b_svd") ; i++)
+	for(int i =int.Parse(txt_svd.text) ; i<=__decode("__b_svd") ; i++)
 	{
 	 txt_svd.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -638,7 +638,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_jelighe()
 	{
-	for(int i =int.Parse(txt_jelighe.text) ; i<__decode("__b_jelighe") ; i++)
+	for(int i =int.Parse(txt_jelighe.text) ; i<=__decode("__b_jelighe") ; i++)
 	{
 	 txt_jelighe.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -653,7 +653,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_komak_avalie()
 	{
-	for(int i =int.Parse(txt_komak_avalie.text) ; i<__decode("__b_komak_avalie") ; i++)
+	for(int i =int.Parse(txt_komak_avalie.text) ; i<=__decode("__b_komak_avalie") ; i++)
 	{
 	 txt_komak_avalie.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -668,7 +668,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_narenjak()
 	{
-	for(int i =int.Parse(txt_narenjak.text) ; i<__decode("__b_narenjak") ; i++)
+	for(int i =int.Parse(txt_narenjak.text) ; i<=__decode("__b_narenjak") ; i++)
 	{
 	 txt_narenjak.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -683,7 +683,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_hamle_havaei()
 	{
-	for(int i =int.Parse(txt_hamle_havaei.text) ; i<__decode("__b_hamle_havaei") ; i++)
+	for(int i =int.Parse(txt_hamle_havaei.text) ; i<=__decode("__b_hamle_havaei") ; i++)
 	{
 	 txt_hamle_havaei.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -698,7 +698,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_j3()
 	{
-	for(int i =int.Parse(txt_j3.text) ; i<__decode("__b_j3") ; i++)
+	for(int i =int.Parse(txt_j3.text) ; i<=__decode("__b_j3") ; i++)
 	{
 	 txt_j3.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -713,7 +713,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_kheybar()
 	{
-	for(int i =int.Parse(txt_kheybar.text) ; i<__decode("__b_kheybar") ; i++)
+	for(int i =int.Parse(txt_kheybar.text) ; i<=__decode("__b_kheybar") ; i++)
 	{
 	 txt_kheybar.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -728,7 +728,7 @@ public class kharid : MonoBehaviour {
 //______________________________________________________________________________________
 	IEnumerator delay_add_narenjakandaz()
 	{
-	for(int i =int.Parse(txt_narenjakandaz.text) ; i<__decode("__b_narenjakandaz") ; i++)
+	for(int i =int.Parse(txt_narenjakandaz.text) ; i<=__decode("__b_narenjakandaz") ; i++)
 	{
 	 txt_narenjakandaz.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
@@ -744,7 +744,7 @@ public class kharid : MonoBehaviour {
 	IEnumerator delay_add_mp5()
 	{
 
-	for(int i =int.Parse(txt_mp5.text) ; i<__decode("__b_mp5") ; i++)
+	for(int i =int.Parse(txt_mp5.text) ; i<=__decode("__b_mp5") ; i++)
 	{
 	 txt_mp5.text = i.ToString() ;
 	 yield return new WaitForSeconds(0.001f) ; 
