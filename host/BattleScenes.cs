@@ -15,12 +15,14 @@ public static partial class Scenes
         Click("open_scene.open(Menu)", () => open.open("Menu"));
         var pc = BattlePlayer();
         BattleEnemies(pc);
+        BattleItems(scripts, pc);
     }
 
     /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>
     static TPSA_PlayerController BattlePlayer()
     {
         var player = new GameObject("Player", typeof(Animator), typeof(CapsuleCollider)) { tag = "Player" };
+        player.GetComponent<CapsuleCollider>().center = new Vector3(0, 1, 0);
         var spine = Obj("MiddleSpine", player.transform);
         spine.transform.localPosition = new Vector3(0, 1.2f, 0);
 

@@ -46,6 +46,7 @@ public static partial class Scenes
         MenuNet(scripts);
         MenuDastavard(scripts);
         MenuShop(scripts);
+        MenuKharid(scripts);
     }
 
     /// <summary>The scene's navigation, with its loading spinner and exit panel.</summary>

@@ -196,7 +196,7 @@ public class MenuDastavardTests
     public void A_save_of_the_contest_build_is_cleared()
     {
         using var game = new Game("i\traya\t1\ni\t__GH\t1500\n");
-        Assert.Contains("txt_ghanimat: 0", game.Run("wait 3", "show"));
+        Assert.Contains("txt_ghanimat: 2000", game.Run("wait 3", "show"));
         Assert.False(PlayerPrefs.HasKey("raya"));
     }
 }

@@ -82,10 +82,10 @@ public class MenuShopTests
         var output = game.Run("wait 4", "click GameHandler.BuyGame(SG500002)", "wait 2", "show");
         Assert.True(SoomlaStore.Initialized);
         Assert.Contains("purchase of SG500002 started; not paid", output);
-        Assert.Contains("txt_ghanimat: 0", output);
+        Assert.Contains("txt_ghanimat: 2000", output);
 
         Purchase(StoreAssets.SG500002);
-        Assert.Contains("txt_ghanimat: 50000", game.Run("wait 3", "show"));
+        Assert.Contains("txt_ghanimat: 52000", game.Run("wait 3", "show"));
         Assert.Equal(110, Read("f_kharid"));
         Assert.Equal(1, Read("__DO"));
     }
@@ -114,7 +114,7 @@ public class MenuShopTests
         Engine.LoadScene("Menu");
         game.Run("wait 4");
         Purchase(StoreAssets.SG10000);
-        Assert.Equal(10000, Read("__GH"));
+        Assert.Equal(12000, Read("__GH"));
     }
 
     // J16
@@ -125,7 +125,7 @@ public class MenuShopTests
         Assert.Contains("no active button Test.Add_Daraei", game.Run("wait 2", "click Test.Add_Daraei"));
         var output = game.Run("click Test.Show", "wait 2", "click Test.Add_Daraei", "wait 2", "show");
         Assert.Contains("[tapsell] showing ad", output);
-        Assert.Contains("txt_ghanimat: 400", output);
+        Assert.Contains("txt_ghanimat: 2400", output);
     }
 
     // J17
