@@ -94,11 +94,14 @@ namespace UnityEngine
             RunCoroutines();
             foreach (var agent in Live<AI.NavMeshAgent>()) agent.Walk(Time.deltaTime);
             foreach (var animator in Live<Animator>())
+            {
+                animator.Advance();
                 foreach (var b in animator.GetComponents<MonoBehaviour>().Where(b => b.started && b.enabled))
                 {
                     Call(b, "OnAnimatorMove");
                     Call(b, "OnAnimatorIK", 0);
                 }
+            }
             foreach (var b in Live<MonoBehaviour>()) if (b.started) Call(b, "LateUpdate");
             guiLabels.Clear();
             foreach (var b in Live<MonoBehaviour>()) if (b.started) Call(b, "OnGUI");
@@ -341,7 +344,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(GameObject src, Dictionary<object, object> map)
         {
-            var g = new GameObject(src.name) { tag = src.tag, layer = src.layer };
+            var g = new GameObject(src.name, src.transform is RectTransform ? new[] { typeof(RectTransform) } : new Type[0]) { tag = src.tag, layer = src.layer };
             g.activeSelfField = false;
             map[src] = g;
             map[src.transform] = g.transform;

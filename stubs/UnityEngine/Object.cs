@@ -70,11 +70,11 @@ namespace UnityEngine
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
-            var t = new Transform();
+            var t = Array.IndexOf(types, typeof(RectTransform)) >= 0 ? new RectTransform() : new Transform();
             t.Attach(this);
             components.Add(t);
             Engine.Register(this);
-            foreach (var type in types) AddComponent(type);
+            foreach (var type in types) if (type != typeof(RectTransform)) AddComponent(type);
         }
 
         public Transform transform => (Transform)components[0];

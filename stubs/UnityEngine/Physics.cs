@@ -88,6 +88,7 @@ namespace UnityEngine
         }
         internal bool Active => this && enabled && gameObject.activeInHierarchy;
 
+        /// <summary>As in Unity, a ray that starts inside the collider does not hit it.</summary>
         internal bool Raycast(Ray ray, float maxDistance, out float distance)
         {
             distance = 0;
@@ -95,13 +96,14 @@ namespace UnityEngine
             {
                 var oc = ray.origin - WorldCenter;
                 float r = WorldRadius, b = Vector3.Dot(oc, ray.direction), c = oc.sqrMagnitude - r * r;
-                if (c <= 0) return true;
+                if (c <= 0) return false;
                 float disc = b * b - c;
                 if (disc < 0 || b > 0) return false;
                 distance = -b - (float)Math.Sqrt(disc);
                 return distance <= maxDistance;
             }
             var bd = bounds;
+            if (bd.Contains(ray.origin)) return false;
             float tmin = 0, tmax = maxDistance;
             for (int i = 0; i < 3; i++)
             {

@@ -189,19 +189,25 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        internal int hash;
+        internal int hash, tag;
+        internal float since;
         public float normalizedTime, length;
         public bool IsName(string name) => Animator.StringToHash(name) == hash;
         public int fullPathHash => hash;
         public int shortNameHash => hash;
-        public int tagHash => hash;
-        public bool IsTag(string tag) => false;
+        public int tagHash => tag;
+        public bool IsTag(string name) => Animator.StringToHash(name) == tag;
     }
 
-    public class RuntimeAnimatorController : Object { }
+    /// <summary>A state of the controller (the editor's state machine, cut to what the scripts
+    /// read): on its layer it begins while its bool parameter is set and ends when its clip of length
+    /// seconds has played.</summary>
+    public class AnimatorState { public string name, tag, condition; public int layer; public float length = 1f; }
+    public class RuntimeAnimatorController : Object { public AnimatorState[] states = new AnimatorState[0]; }
     public class Avatar : Object { }
 
-    /// <summary>Keeps its parameters and draws nothing; a trigger stays set until it is reset.</summary>
+    /// <summary>Keeps its parameters and draws nothing; a trigger stays set until it is reset; the
+    /// states of its controller follow their bool parameters.</summary>
     public class Animator : Behaviour
     {
         readonly Dictionary<int, object> parameters = new Dictionary<int, object>();
@@ -236,11 +242,32 @@ namespace UnityEngine
         public void SetTrigger(string n) => parameters[StringToHash(n)] = true;
         public void SetTrigger(int id) => parameters[id] = true;
         public void ResetTrigger(string n) => parameters.Remove(StringToHash(n));
-        public void Play(string state, int layer = -1, float time = 0) { current = StringToHash(state); }
-        public void CrossFade(string state, float t, int layer = -1) => Play(state);
+        public void Play(string state, int layer = -1, float time = 0)
+        {
+            var s = Array.Find(runtimeAnimatorController?.states ?? new AnimatorState[0], x => x.name == state);
+            Enter(s != null ? s.layer : layer, state, s);
+        }
+        public void CrossFade(string state, float t, int layer = -1) => Play(state, layer);
         public void Rebind() => parameters.Clear();
-        int current;
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { hash = current };
+        /// <summary>The state playing on each layer; one Play()ed without a layer is on all of them.</summary>
+        readonly Dictionary<int, AnimatorStateInfo> playing = new Dictionary<int, AnimatorStateInfo>();
+        void Enter(int layer, string name, AnimatorState s) => playing[layer] = new AnimatorStateInfo
+            { hash = StringToHash(name), tag = s != null ? StringToHash(s.tag) : StringToHash(name), length = s?.length ?? 0, since = Time.time };
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
+        {
+            if (!playing.TryGetValue(layer, out var info)) playing.TryGetValue(-1, out info);
+            if (info.length > 0) info.normalizedTime = (Time.time - info.since) / info.length;
+            return info;
+        }
+        /// <summary>Called by the engine each frame: a played state ends, a state whose bool is set begins.</summary>
+        internal void Advance()
+        {
+            if (runtimeAnimatorController == null) return;
+            foreach (var p in new List<KeyValuePair<int, AnimatorStateInfo>>(playing))
+                if (p.Value.length > 0 && Time.time - p.Value.since >= p.Value.length) playing.Remove(p.Key);
+            foreach (var s in runtimeAnimatorController.states)
+                if (GetBool(s.condition) && GetCurrentAnimatorStateInfo(s.layer).hash != StringToHash(s.name)) Enter(s.layer, s.name, s);
+        }
         public AnimatorStateInfo GetNextAnimatorStateInfo(int layer) => new AnimatorStateInfo();
         public bool IsInTransition(int layer) => false;
         public void SetLayerWeight(int layer, float w) { }
