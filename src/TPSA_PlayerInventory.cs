@@ -198,6 +198,9 @@ public class TPSA_PlayerInventory : MonoBehaviour
 			Texture i 				= target.InventoryImage;
 			int id 					= target.Id;
 			int qtd 				= target.Qtd;
+			bool e 					= target.Empty;
+			bool lk 				= target.Locked;
+			string q 				= target.ItemQtd.text;
 			
 
 			// The moving item's type picks the list, so both slots must be in the same list.
@@ -208,6 +211,9 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Items[target.Position].InventoryImage = movingItem.InventoryImage;
 				Items[target.Position].Id = movingItem.Id;
 				Items[target.Position].Qtd = movingItem.Qtd;
+				Items[target.Position].Empty = movingItem.Empty;
+				Items[target.Position].Locked = movingItem.Locked;
+				Items[target.Position].ItemQtd.text = movingItem.ItemQtd.text;
 				Items[target.Position].isMoving = false;
 				
 				Items[pos].Name = n;
@@ -216,6 +222,9 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Items[pos].InventoryImage = i;
 				Items[pos].Id = id;
 				Items[pos].Qtd = qtd;
+				Items[pos].Empty = e;
+				Items[pos].Locked = lk;
+				Items[pos].ItemQtd.text = q;
 				Items[pos].isMoving = false;
 			}else{
 				Weapons[target.Position].Name = movingItem.Name;
@@ -224,6 +233,8 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Weapons[target.Position].InventoryImage = movingItem.InventoryImage;
 				Weapons[target.Position].Id = movingItem.Id;
 				Weapons[target.Position].Qtd = movingItem.Qtd;
+				Weapons[target.Position].Empty = movingItem.Empty;
+				Weapons[target.Position].Locked = movingItem.Locked;
 				Weapons[target.Position].isMoving = false;
 				
 				Weapons[pos].Name = n;
@@ -232,6 +243,8 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Weapons[pos].InventoryImage = i;
 				Weapons[pos].Id = id;
 				Weapons[pos].Qtd = qtd;
+				Weapons[pos].Empty = e;
+				Weapons[pos].Locked = lk;
 				Weapons[pos].isMoving = false;
 			}
 

@@ -107,6 +107,13 @@ public class TPSA_WeaponController : MonoBehaviour
 			}else if(hit.collider.tag == "Enemy"){
 				hit.collider.GetComponent<doshman_deed>().tir_khordan();
 			}
+			TPSA_Damage dmg = new TPSA_Damage();
+			dmg.collider = hit.collider;
+			dmg.hit = hit;
+			dmg.ray = new Ray(aim.position, aim.forward);
+			dmg.Damage = w.Damage;
+			dmg.Power = w.Power;
+			hit.collider.SendMessageUpwards("ReceiveDamage", dmg, SendMessageOptions.DontRequireReceiver);
 			GameObject particle = TPSA_HitParticle.Instance.SelectHitParticle(hit.collider.tag);
 			if(particle != null){
 				Destroy(Instantiate(particle, hit.point, Quaternion.LookRotation(hit.normal)), 2.0f);

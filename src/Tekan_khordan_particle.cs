@@ -29,6 +29,7 @@ public class Tekan_khordan_particle : MonoBehaviour {
 
         yield return new WaitForSeconds(0.35f);
         pos_avalie = transform.position;
+        active_all = true;
     }
 	
 	void FixedUpdate () {
