@@ -12,6 +12,7 @@ public static partial class Scenes
         var scripts = GameScripts();
         scripts.AddComponent<Set_Quality_oto>();
         var pc = BattlePlayer();
+        BattleProps(scripts, pc);
     }
 
     /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>
