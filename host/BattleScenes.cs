@@ -1,5 +1,5 @@
 // The battle scenes Main, Main_2, Main_3 and Main_4: one map each, built alike; the scene's name
-// picks the wave counter (moj, moj2, moj3, moj4).
+// picks the wave counter (moj, moj2, moj3, moj4), and Main_4 has the zombie and the props too.
 using System.Linq;
 using UnityEngine;
 
@@ -16,6 +16,8 @@ public static partial class Scenes
         var pc = BattlePlayer();
         BattleEnemies(pc);
         BattleItems(scripts, pc);
+        // The last map has the patch of ground with the zombie and the props beside the battle.
+        if (Engine.SceneName == "Main_4") BattleProps(scripts, pc);
     }
 
     /// <summary>The soldier, the camera that follows him, his weapons and the HUD.</summary>

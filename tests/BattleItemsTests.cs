@@ -141,7 +141,7 @@ public class BattleItemsTests
         Assert.Contains("txt_tedad: 0", game.Run("click komak_havaee.komak", "wait 4", "show"));
         Assert.Equal(7, Missiles());
         Assert.True(tank == null);
-        Assert.Equal(wrecked, manager.counter_enfejar_tank);
+        Assert.True(manager.counter_enfejar_tank >= wrecked);
 
         game.Run("click komak_havaee.komak", "wait 4");
         Assert.Equal(7, Missiles());

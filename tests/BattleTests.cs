@@ -5,20 +5,6 @@ using Xunit;
 public class BattleTests
 {
     static GameObject Temp => GameObject.Find("temp");
-    /// <summary>Fires at the target, named "hadaf", once nothing stands in the line of fire.</summary>
-    static void Shoot(Game game, GameObject target)
-    {
-        for (int i = 0; i < 20; i++)
-        {
-            game.Run("aim hadaf");
-            var view = Camera.main.transform;
-            var line = Physics.RaycastAll(new Ray(view.position, view.forward), 300).OrderBy(h => h.distance).FirstOrDefault();
-            if (line.collider != null && line.collider.gameObject == target) break;
-            game.Run("wait 0.5");
-        }
-        game.Run("key Mouse0", "wait 0.6");
-    }
-
     /// <summary>The enemy soldier nearest the soldier: nothing stands between them.</summary>
     static GameObject Nearest() =>
         Temp.transform.Cast<Transform>().Where(t => t.tag == "Enemy").OrderBy(t => t.position.magnitude).First().gameObject;
@@ -83,11 +69,10 @@ public class BattleTests
         Assert.True(Until(game, () => GameObject.FindWithTag("Enemy") != null, 20));
         var enemy = Nearest().GetComponent<doshman_deed>();
         var target = part == "sar" ? enemy.transform.Find("sar").gameObject : enemy.gameObject;
-        target.name = "hadaf";
         for (int i = 1; i <= hits; i++)
         {
             Assert.True(enemy);
-            Shoot(game, target);
+            game.Shoot(target);
         }
         Assert.False(enemy);
         Assert.Equal(6, Game.Load("t_d"));

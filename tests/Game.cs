@@ -1,6 +1,7 @@
 // A fresh game for one test: its own save folder, the host's scenes, the host's commands.
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -54,6 +55,22 @@ sealed class Game : IDisposable
         Run("wait 2");
         foreach (var (key, value) in saves) Save(key, value);
         Run("click open_scene.open(" + scene + ")", "wait 4");
+    }
+
+    /// <summary>Aims at the target (renamed "hadaf" for the host's aim) until nothing stands in the
+    /// line of fire, then fires once.</summary>
+    public void Shoot(GameObject target)
+    {
+        target.name = "hadaf";
+        for (int i = 0; i < 20; i++)
+        {
+            Run("aim hadaf");
+            var view = Camera.main.transform;
+            var line = Physics.RaycastAll(new Ray(view.position, view.forward), 300).OrderBy(h => h.distance).FirstOrDefault();
+            if (line.collider != null && line.collider.transform.IsChildOf(target.transform)) break;
+            Run("wait 0.5");
+        }
+        Run("key Mouse0", "wait 0.6");
     }
 
     public void Dispose()
