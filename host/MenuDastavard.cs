@@ -11,23 +11,12 @@ public static partial class Scenes
 {
     static void MenuDastavard(GameObject scripts)
     {
-        // Panels the scene starts with closed; an image gets a sprite named after its object.
-        void Closed(params Component[] panels)
-        {
-            foreach (var p in panels)
-            {
-                if (p is Image image) image.sprite = (Sprite)Asset(typeof(Sprite), p.name);
-                p.gameObject.SetActive(false);
-            }
-        }
-        Text[] Rows(string name) => Enumerable.Range(0, 10).Select(i => Obj(name + "_" + i, Canvas).AddComponent<Text>()).ToArray();
-
         var badge = Obj("badge_dastavardha", Canvas);
         var d = Obj("Dastavardha", Canvas).AddComponent<Dastavardha>();
         d.txt_tedad = Obj("txt_tedad", badge.transform).AddComponent<Text>();
         d.net_ghat_ast = Obj("net_ghat_ast_dastavardha", Canvas).AddComponent<Image>();
         Fill(d);
-        Closed(d.ghablan_kasb_karde, d.net_ghat_ast);
+        Hidden(d.ghablan_kasb_karde, d.net_ghat_ast);
         d.text_ghable_ghanimat = d.text_ghable_shojaat = "جایزه";
         d.text_bade_ghanimat = "غنیمت";
         d.text_bade_shojaat = "شجاعت";
@@ -41,13 +30,13 @@ public static partial class Scenes
         Obj("set_shojaat_by_moj", Canvas).AddComponent<set_shojaat_by_moj>().dst = d;
 
         var m = Put<piade_sazi_mosabeghe>("piade_sazi_mosabeghe");
-        m.name_player = Rows("name_player_mosabeghe");
-        m.score_player = Rows("score_player_mosabeghe");
+        m.name_player = Slots("name_player_mosabeghe");
+        m.score_player = Slots("score_player_mosabeghe");
         foreach (var t in new Component[] { m.txt_shomare_mosabeghe, m.txt_zaman_shoro_mosabeghe, m.txt_zaman_payan_mosabeghe, m.txt_shojaat_shoma_dar_mosabeghe, m.txt_rotbe })
             t.transform.SetParent(m.Sabt_etelaaat.transform, false);
         m.txt_matn_mosabeghe.transform.SetParent(m.Sherkat_Dar_Mosabeghe.transform, false);
         m.image_in_server.transform.SetParent(m.Sherkat_Dar_Mosabeghe.transform, false);
-        Closed(m.Panel_nam_va_shmare_telfon.transform, m.Sherkat_Dar_Mosabeghe.transform, m.Sabt_etelaaat.transform,
+        Hidden(m.Panel_nam_va_shmare_telfon.transform, m.Sherkat_Dar_Mosabeghe.transform, m.Sabt_etelaaat.transform,
             m.panel_etmam_mosabeghe.transform, m.panel_sabt_mosabeghe.transform, m.panel_net_ghat_ast.transform, m.lotfan_sabr_konid.transform);
         Click("piade_sazi_mosabeghe.___panel_Mosabeghe", m.___panel_Mosabeghe);
         Click("piade_sazi_mosabeghe.___Start_Mosabeghe", m.___Start_Mosabeghe);
