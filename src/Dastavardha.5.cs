@@ -10,11 +10,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_51() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_52");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -77,7 +77,7 @@ public partial class Dastavardha : MonoBehaviour
                 WWWForm form2 = new WWWForm();
                 form2.AddField("p", "PROJECT_KEY_PLACEHOLDER");
                 form2.AddField("v", "d_51");
-                form2.AddField("i", __decode("player_id"));
+                form2.AddField("i", decode("player_id"));
                 WWW www2 = new WWW(url_get_vaziat_dastavard, form2);
                 yield return www2;
 
@@ -89,13 +89,13 @@ public partial class Dastavardha : MonoBehaviour
                         print("hale...");
 
                         PlayerPrefs.SetInt("_d51", 1);                       
-                        int gh = __decode("__GH");
+                        int gh = decode("__GH");
                         gh += gh_51_shojaat_tamam;
-                        __code("__GH", gh);
+                        code("__GH", gh);
                         manager.ghanimat = gh;
-                        int sh = __decode("__SH");
+                        int sh = decode("__SH");
                         sh += sh_51_shojaat_tamam;
-                        __code("__SH", sh);
+                        code("__SH", sh);
                         manager.shojaat = sh;
 
                         show_dastavardha();
@@ -135,11 +135,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_1() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_1");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -152,13 +152,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d1", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_1_baz_kardan_map_jadid;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_1_baz_kardan_map_jadid;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -188,11 +188,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_2() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_2");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -205,13 +205,13 @@ public partial class Dastavardha : MonoBehaviour
 
 
                 PlayerPrefs.SetInt("_d2", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_2_hemayat_az_ma;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_2_hemayat_az_ma;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -242,11 +242,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_3() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_3");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -260,13 +260,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d3", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_3_avalin_pardakht;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_3_avalin_pardakht;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -299,11 +299,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_4() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_4");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -316,13 +316,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d4", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_4_etmam_moj_1;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_4_etmam_moj_1;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -353,11 +353,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_5() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_5");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -370,13 +370,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d5", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_5_etmam_moj_5;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_5_etmam_moj_5;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -407,11 +407,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_6() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_6");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -424,13 +424,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d6", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_6_etmam_moj_10;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_6_etmam_moj_10;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -461,11 +461,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_7() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_7");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -478,13 +478,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d7", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_7_etmam_moj_20;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_7_etmam_moj_20;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -515,11 +515,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_8() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_8");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -532,13 +532,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d8", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_8_etmam_moj_50;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_8_etmam_moj_50;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -569,11 +569,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_9() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_9");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -586,13 +586,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d9", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_9_etmam_moj_100;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_9_etmam_moj_100;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -624,11 +624,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_10() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_10");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -641,13 +641,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d10", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_10_etmam_moj_200;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_10_etmam_moj_200;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -680,11 +680,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_11() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_11");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -697,13 +697,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d11", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_11_etmam_moj_300;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_11_etmam_moj_300;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -734,11 +734,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_12() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_12");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -751,13 +751,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d12", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_12_etmam_moj_400;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_12_etmam_moj_400;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -788,11 +788,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_13() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_13");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -805,13 +805,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d13", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_13_etmam_moj_500;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_13_etmam_moj_500;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -842,11 +842,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_14() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_14");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -859,13 +859,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d14", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_14_koshtan_10;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_14_koshtan_10;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -896,11 +896,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_15() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_15");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -913,13 +913,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d15", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_15_koshtan_100;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_15_koshtan_100;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -950,11 +950,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_16() {
-        print(__decode("player_id"));
+        print(decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_16");
-        form.AddField("i", __decode("player_id"));
+        form.AddField("i", decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -967,13 +967,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d16", 1);
-                int gh = __decode("__GH");
+                int gh = decode("__GH");
                 gh += gh_16_koshtan_500;
-                __code("__GH", gh);
+                code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = __decode("__SH");
+                int sh = decode("__SH");
                 sh += sh_16_koshtan_500;
-                __code("__SH", sh);
+                code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
