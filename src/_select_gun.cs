@@ -205,7 +205,7 @@ public class _select_gun : MonoBehaviour {
 			
 		}
 		
-		// Only this branch calls set_mp5. Branches 0–8 leave the mp5 icon as it was.
+		if (temp_int >= 0 && temp_int <= 8) set_mp5 (0);
 		if (temp_int==9){
 			
 			set_kolt(0);
@@ -384,7 +384,7 @@ public class _select_gun : MonoBehaviour {
 			}
 			
 			
-			// Only this branch touches object_mp5. Branches 0–8 leave it as it was.
+			if (TPSA_PlayerController.save_gun >= 0 && TPSA_PlayerController.save_gun <= 8) object_mp5.gameObject.SetActive (false);
 			if (TPSA_PlayerController.save_gun==9){
 				
 				object_kolt.gameObject.SetActive (false);

@@ -165,4 +165,20 @@ public class BattleTests
         Assert.Equal(2, PlayerPrefs.GetInt("tir_c"));
         Assert.Equal(0, Game.Load("__b_kolt"));
     }
+
+    // J26: after the mp5, another choice leaves only the new weapon marked, standing and crouched.
+    [Fact]
+    public void A_weapon_chosen_after_the_mp5_is_the_only_one_shown()
+    {
+        using var game = new Game();
+        game.Battle();
+        var screen = game.Run("click _select_gun.__set_guns(9)", "click _select_gun.__set_guns(1)", "show");
+        Assert.Contains("[image] image_mp5: sprite_mp5\n", screen);
+        Assert.Contains("[image] image_ak47: sprite_ak47_rangi", screen);
+        game.Run("click _select_gun.__set_guns(9)", "click TPSA_PlayerController.click_neshastan");
+        Assert.NotNull(GameObject.Find("object_mp5"));
+        game.Run("click _select_gun.__set_guns(1)");
+        Assert.Null(GameObject.Find("object_mp5"));
+        Assert.NotNull(GameObject.Find("object_ak47"));
+    }
 }
