@@ -24,6 +24,8 @@ public class BattleTests
     {
         using var game = new Game();
         game.Battle("Main", ("moj", 1), ("__b_ak47", 300), ("__b_rpg", 5), ("__GH", 0), ("__SH", 0));
+        // The map's soldiers and tanks don't end the soldier's life during the test.
+        joon_bazikon.joon_jelighe = joon_bazikon.joon = 1000;
         Assert.Equal(1, ijad_doshman.shomare_moj);
         game.Run("click _select_gun.__set_guns(1)");
         Assert.True(Until(game, () =>
@@ -64,7 +66,7 @@ public class BattleTests
     {
         using var game = new Game();
         game.Battle("Main", ("__b_ak47", 100), ("__b_svd", 100), ("t_d", 5), ("t_h_d", 2));
-        joon_bazikon.joon_jelighe = 1000;
+        joon_bazikon.joon_jelighe = joon_bazikon.joon = 1000;
         game.Run("click _select_gun.__set_guns(" + gun + ")");
         Assert.True(Until(game, () => GameObject.FindWithTag("Enemy") != null, 20));
         var enemy = Nearest().GetComponent<doshman_deed>();
@@ -104,6 +106,7 @@ public class BattleTests
     {
         using var game = new Game();
         game.Battle("Main", ("__b_ak47", 300), ("__b_rpg", 5), ("__b_narenjakandaz", 10));
+        joon_bazikon.joon_jelighe = joon_bazikon.joon = 1000;
         Assert.True(Until(game, () =>
         {
             if (First("sar") != null) game.Run("click _select_gun.__set_guns(1)", "aim sar", "key Mouse0", "wait 0.2");

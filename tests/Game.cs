@@ -22,6 +22,8 @@ sealed class Game : IDisposable
         if (prefs != null) File.WriteAllText(Path.Combine(data, "PlayerPrefs.txt"), prefs);
         Environment.SetEnvironmentVariable("UNITY_DATA", data);
         SystemInfo.SetSystemMemorySize(memory);
+        // The same dice each run, so a battle plays out the same way every time.
+        UnityEngine.Random.InitState(1);
         Engine.Reset();
         Scenes.Register(server?.Url);
         Console.SetOut(output);
