@@ -376,6 +376,7 @@ namespace UnityEngine
         {
             var copy = (Object)memberwise.Invoke(o, null);
             copy.NewId();
+            (copy as Component)?.Copied();
             return copy;
         }
 

@@ -169,6 +169,8 @@ namespace UnityEngine
     {
         GameObject owner;
         internal void Attach(GameObject g) => owner = g;
+        /// <summary>Called on a copy made by Instantiate: state the copy must not share with its original.</summary>
+        internal virtual void Copied() { }
         public GameObject gameObject => owner;
         public Transform transform => owner?.transform;
         public override string name { get => owner?.name; set { if (owner != null) owner.name = value; } }

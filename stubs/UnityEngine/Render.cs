@@ -70,6 +70,7 @@ namespace UnityEngine
         bool enabledField = true;
         public bool enabled { get => enabledField; set => enabledField = value; }
         Material mat = new Material();
+        internal override void Copied() => mat = new Material(mat);
         public Material material { get => mat; set => mat = value; }
         public Material sharedMaterial { get => mat; set => mat = value; }
         public Material[] materials { get => new[] { mat }; set { if (value.Length > 0) mat = value[0]; } }
@@ -84,7 +85,8 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        readonly Dictionary<int, Vector3> points = new Dictionary<int, Vector3>();
+        Dictionary<int, Vector3> points = new Dictionary<int, Vector3>();
+        internal override void Copied() { base.Copied(); points = new Dictionary<int, Vector3>(points); }
         public int positionCount = 2;
         public float startWidth, endWidth;
         public Color startColor, endColor;
@@ -210,7 +212,13 @@ namespace UnityEngine
     /// states of its controller follow their bool parameters.</summary>
     public class Animator : Behaviour
     {
-        readonly Dictionary<int, object> parameters = new Dictionary<int, object>();
+        Dictionary<int, object> parameters = new Dictionary<int, object>();
+        internal override void Copied()
+        {
+            parameters = new Dictionary<int, object>(parameters);
+            playing = new Dictionary<int, AnimatorStateInfo>(playing);
+            bones = new Dictionary<HumanBodyBones, Transform>();
+        }
         public float speed = 1f;
         public bool applyRootMotion, isHuman = true;
         public RuntimeAnimatorController runtimeAnimatorController;
@@ -250,7 +258,7 @@ namespace UnityEngine
         public void CrossFade(string state, float t, int layer = -1) => Play(state, layer);
         public void Rebind() => parameters.Clear();
         /// <summary>The state playing on each layer; one Play()ed without a layer is on all of them.</summary>
-        readonly Dictionary<int, AnimatorStateInfo> playing = new Dictionary<int, AnimatorStateInfo>();
+        Dictionary<int, AnimatorStateInfo> playing = new Dictionary<int, AnimatorStateInfo>();
         void Enter(int layer, string name, AnimatorState s) => playing[layer] = new AnimatorStateInfo
             { hash = StringToHash(name), tag = s != null ? StringToHash(s.tag) : StringToHash(name), length = s?.length ?? 0, since = Time.time };
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
@@ -272,7 +280,7 @@ namespace UnityEngine
         public bool IsInTransition(int layer) => false;
         public void SetLayerWeight(int layer, float w) { }
         public float GetLayerWeight(int layer) => 1f;
-        readonly Dictionary<HumanBodyBones, Transform> bones = new Dictionary<HumanBodyBones, Transform>();
+        Dictionary<HumanBodyBones, Transform> bones = new Dictionary<HumanBodyBones, Transform>();
         /// <summary>The bone's transform: a child named after the bone, made on first ask.</summary>
         public Transform GetBoneTransform(HumanBodyBones bone)
         {
