@@ -293,8 +293,6 @@ namespace UnityEngine
             switch (co.waitingFor)
             {
                 case WaitForSeconds w: return Time.time >= co.resumeAt && frame > co.yieldFrame;
-                case WaitForSecondsRealtime r: return Time.realtimeSinceStartup >= co.resumeAt && frame > co.yieldFrame;
-                case CustomYieldInstruction c: return !c.keepWaiting;
                 case AsyncOperation a: return a.isDone;
                 case Coroutine other: return other.done;
                 default: return frame > co.yieldFrame;
@@ -316,7 +314,6 @@ namespace UnityEngine
                 co.waitingFor = y;
                 co.yieldFrame = frame;
                 if (y is WaitForSeconds w) co.resumeAt = Time.time + w.seconds;
-                if (y is WaitForSecondsRealtime r) co.resumeAt = Time.realtimeSinceStartup + r.waitTime;
                 return;
             }
             co.done = true;
