@@ -15,12 +15,12 @@ public static partial class Scenes
 
         var jelighe = Put<kharj_jelighe>("kharj_jelighe");
         Click("kharj_jelighe.__kharj_jelighe", jelighe.__kharj_jelighe);
-        Click("kharj_jelighe.kharid", jelighe.kharid);
-        Click("kharj_jelighe.ensraf", jelighe.ensraf);
+        Click("kharj_jelighe.kharid", jelighe.kharid, jelighe.dashtan_jelighe.transform);
+        foreach (var panel in new[] { jelighe.dashtan_jelighe, jelighe.nadashtan_jelighe }) Click("kharj_jelighe.ensraf", jelighe.ensraf, panel.transform);
         var komak = Put<kharj_komak_avalie>("kharj_komak_avalie");
         Click("kharj_komak_avalie.__kharj_komak_avalie", komak.__kharj_komak_avalie);
-        Click("kharj_komak_avalie.kharid", komak.kharid);
-        Click("kharj_komak_avalie.ensraf", komak.ensraf);
+        Click("kharj_komak_avalie.kharid", komak.kharid, komak.dashtan_jabe_komak_avalie.transform);
+        foreach (var panel in new[] { komak.dashtan_jabe_komak_avalie, komak.nadashtan_jabe_komak_avalie }) Click("kharj_komak_avalie.ensraf", komak.ensraf, panel.transform);
         foreach (var panel in new[] { jelighe.dashtan_jelighe, jelighe.nadashtan_jelighe, komak.dashtan_jabe_komak_avalie, komak.nadashtan_jabe_komak_avalie })
             panel.sprite = (Sprite)Asset(typeof(Sprite), panel.name);
 
@@ -30,7 +30,10 @@ public static partial class Scenes
         var havaee = Put<komak_havaee>("komak_havaee");
         (havaee.y, havaee.min_x, havaee.max_x, havaee.min_z, havaee.max_z) = (40, -15, 15, 20, 60);
         havaee.moshak = Engine.Prefab(() => new GameObject("moshak", typeof(Rigidbody))).GetComponent<Rigidbody>();
-        havaee.rpg = Put<rpg_barkhord>("rpg_barkhord");
+        havaee.temp = temp.transform;
+        havaee.rpg = Obj("rpg_barkhord", Canvas).AddComponent<rpg_barkhord>();
+        havaee.rpg.tank_sokhte = Wreck();
+        Fill(havaee.rpg);
         havaee.rpg.parent_tank = temp.transform;
         havaee.rpg.time_particle = 1;
         // The strike's own object is never fired, so its fuse never runs out.

@@ -138,7 +138,7 @@ public static partial class Scenes
     }
 
     /// <summary>The inventory: its panels hold the item and weapon grids, made from the slot prefab;
-    /// buttons stand for the pickups and slot drags that call it.</summary>
+    /// buttons stand for the pickups, and on the item panel for the use and the slot drags.</summary>
     static TPSA_PlayerInventory Inventory(TPSA_PlayerController pc)
     {
         var inventory = Obj("TPSA_PlayerInventory", Canvas).AddComponent<TPSA_PlayerInventory>();
@@ -167,11 +167,12 @@ public static partial class Scenes
         var bullets = (Texture)Asset(typeof(Texture), "BulletBox");
         Click("TPSA_PlayerInventory.AddItem(Bandage)", () => inventory.AddItem("Bandage", 1, TPSA_Object.Type.Bandage, "Bandage", 1, bandage));
         Click("TPSA_PlayerInventory.AddItem(BulletBox)", () => inventory.AddItem("BulletBox", 2, TPSA_Object.Type.BulletBox, "BulletBox", 30, bullets));
-        Click("TPSA_PlayerInventory.UseItem(Bandage)", () => inventory.UseItem("Bandage", 1, TPSA_Object.Type.Bandage));
+        var panel = inventory.LeftUpPanel.transform;
+        Click("TPSA_PlayerInventory.UseItem(Bandage)", () => inventory.UseItem("Bandage", 1, TPSA_Object.Type.Bandage), panel);
         Click("TPSA_PlayerInventory.AddWeapon(1)", () => inventory.AddWeapon(1, "ak47", pc.PWController.GetWeaponById(1).WeaponGUI));
         Click("TPSA_PlayerInventory.DropWeapon(1)", () => inventory.DropWeapon(1));
-        Click("TPSA_PlayerInventory.SetMovingItem(0)", () => inventory.SetMovingItem(inventory.Items[0]));
-        Click("TPSA_PlayerInventory.MoveItem(1)", () => inventory.MoveItem(inventory.Items[1]));
+        Click("TPSA_PlayerInventory.SetMovingItem(0)", () => inventory.SetMovingItem(inventory.Items[0]), panel);
+        Click("TPSA_PlayerInventory.MoveItem(1)", () => inventory.MoveItem(inventory.Items[1]), panel);
         return inventory;
     }
 }

@@ -10,10 +10,17 @@ public static partial class Scenes
     static void Battle()
     {
         var scripts = GameScripts();
-        scripts.AddComponent<Set_Quality_oto>();
         var open = OpenScene();
         Click("open_scene.open(Menu)", () => open.open("Menu"));
         var pc = BattlePlayer();
+        var quality = scripts.AddComponent<Set_Quality_oto>();
+        quality.amplifycoloreffect = pc.PCamera.gameObject.AddComponent<AmplifyColorEffect>();
+        quality.wtr = Obj("Water").AddComponent<UnityStandardAssets.Water.Water>();
+        quality.chaman = Obj("chaman");
+        // The banner made in battle is turned off during play.
+        var adad = Obj("AdadPlugin").AddComponent<AdadPlugin>();
+        var banner = Obj("adadmanager").AddComponent<adadmanager>();
+        (banner.adadd, banner.DeActive) = (adad, true);
         BattleEnemies(pc);
         BattleItems(scripts, pc);
         // The last map has the patch of ground with the zombie and the props beside the battle.
@@ -50,6 +57,10 @@ public static partial class Scenes
         pc.PWController = weapons;
         pc.PCamera = view;
         pc.AimController = aim;
+        // A camera that keeps the soldier in view.
+        var watch = new GameObject("LookAt_camera", typeof(Camera)).AddComponent<LookAt_camera>();
+        watch.transform.position = new Vector3(0, 6, -8);
+        watch.character = player.transform;
         var hands = Put<IK_Dast_Chsp>(player);
         hands.guns = weapons.Weapons.Take(5).Select(w => w.WeaponGM).ToArray();
         hands.makan_dast = hands.guns.Select(g => Obj("makan_dast", g.transform).transform).ToArray();
@@ -111,6 +122,7 @@ public static partial class Scenes
                 shot.GetComponent<SphereCollider>().isTrigger = true;
                 shot.AddComponent<Rigidbody>().useGravity = false;
                 var barkhord = shot.GetComponent<rpg_barkhord>();
+                barkhord.tank_sokhte = Wreck();
                 Fill(barkhord);
                 barkhord.bool_narenjak = id == 5;
                 barkhord.bool_narenjak_andaz = id == 8;
@@ -121,4 +133,12 @@ public static partial class Scenes
         }
         return w;
     }
+
+    /// <summary>A wrecked tank, put where a tank is destroyed: its hull and turret fade out.</summary>
+    static GameObject Wreck() => Engine.Prefab(() =>
+    {
+        var wreck = new GameObject("tank_sokhte", typeof(reduce_color_tank_leh));
+        foreach (var part in new[] { "Main_Turret", "badane" }) Obj(part, wreck.transform).AddComponent<MeshRenderer>();
+        return wreck;
+    });
 }

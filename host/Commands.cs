@@ -105,7 +105,7 @@ public class Commands
     }
 
     /// <summary>Prints the screen: active texts and GUI labels with their object's name, active
-    /// panels, images with their sprite's name, progress bars.</summary>
+    /// panels, images with their sprite's (or texture's) name, progress bars and filled images.</summary>
     public void Show()
     {
         output.WriteLine("== scene " + Engine.SceneName);
@@ -116,8 +116,9 @@ public class Commands
                 switch (c)
                 {
                     case Text t when t.enabled: output.WriteLine(g.name + ": " + t.text); break;
+                    case Image i when i.enabled && i.type == Image.Type.Filled: output.WriteLine("[progress] " + g.name + ": " + i.fillAmount.ToString("0.00", CultureInfo.InvariantCulture)); break;
                     case Image i when i.enabled && i.sprite != null: output.WriteLine("[image] " + g.name + ": " + i.sprite.name); break;
-                    case RawImage r when r.enabled && r.texture != null: output.WriteLine("[image] " + g.name + ": " + r.texture.width + "x" + r.texture.height); break;
+                    case RawImage r when r.enabled && r.texture != null: output.WriteLine("[image] " + g.name + ": " + r.texture.name); break;
                     case LinearProgressIndicator p: output.WriteLine("[progress] " + g.name + ": " + p.currentProgress.ToString("0.00", CultureInfo.InvariantCulture)); break;
                 }
         }

@@ -32,15 +32,18 @@ public static partial class Scenes
         var m = Put<piade_sazi_mosabeghe>("piade_sazi_mosabeghe");
         m.name_player = Slots("name_player_mosabeghe");
         m.score_player = Slots("score_player_mosabeghe");
-        foreach (var t in new Component[] { m.txt_shomare_mosabeghe, m.txt_zaman_shoro_mosabeghe, m.txt_zaman_payan_mosabeghe, m.txt_shojaat_shoma_dar_mosabeghe, m.txt_rotbe })
+        foreach (var t in new Component[] { m.txt_shomare_mosabeghe, m.txt_zaman_shoro_mosabeghe, m.txt_zaman_payan_mosabeghe, m.txt_shojaat_shoma_dar_mosabeghe })
             t.transform.SetParent(m.Sabt_etelaaat.transform, false);
+        // The entry panel, open while the contest runs, holds the entry button and the rank it gives.
+        m.txt_rotbe.transform.SetParent(m.panel_sabt_mosabeghe.transform, false);
         m.txt_matn_mosabeghe.transform.SetParent(m.Sherkat_Dar_Mosabeghe.transform, false);
         m.image_in_server.transform.SetParent(m.Sherkat_Dar_Mosabeghe.transform, false);
         Hidden(m.Panel_nam_va_shmare_telfon.transform, m.Sherkat_Dar_Mosabeghe.transform, m.Sabt_etelaaat.transform,
             m.panel_etmam_mosabeghe.transform, m.panel_sabt_mosabeghe.transform, m.panel_net_ghat_ast.transform, m.lotfan_sabr_konid.transform);
         Click("piade_sazi_mosabeghe.___panel_Mosabeghe", m.___panel_Mosabeghe);
         Click("piade_sazi_mosabeghe.___Start_Mosabeghe", m.___Start_Mosabeghe);
-        Click("piade_sazi_mosabeghe.___sabt", m.___sabt);
+        Click("piade_sazi_mosabeghe.___sabt", m.___sabt, m.panel_sabt_mosabeghe.transform);
+        Closes(m.Panel_nam_va_shmare_telfon);
         Click("piade_sazi_mosabeghe.__clear_bartarinha", m.__clear_bartarinha);
 
         var s = Obj("set_name_mobile", Canvas).AddComponent<set_name_mobile>();

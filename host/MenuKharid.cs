@@ -36,6 +36,7 @@ public static partial class Scenes
         shop.tedad_ezafe_shodan_mp5 = shop.tedad_defalt_mp5 = 30;
         foreach (var item in kharidItems)
             Click("kharid.kharid_" + item, (UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), shop, "kharid_" + item));
+        Closes(shop.panel_kambod);
         return shop;
     }
 }

@@ -30,15 +30,16 @@ public static partial class Scenes
         Put<feid_out>("feid_out").gameObject.AddComponent<Image>();
         Put<show_hide_image_revyat>("image_revyat").gameObject.AddComponent<Image>();
         Put<active_deactive>("active_deactive");
-        Put<efect_key>("efect_key");
+        var press = Put<efect_key>("efect_key");
 
         var open = OpenScene();
         Click("open_scene.open(Main)", () => open.open("Main"));
         Click("open_scene.open_clear(Menu)", () => open.open_clear("Menu"));
         Click("open_scene.open_url", () => open.open_url(server));
-        Click("open_scene.active_panel(panel_exit_app)", () => open.active_panel(open.panel_exit_app.gameObject));
-        Click("open_scene.de_active_panel(panel_exit_app)", () => open.de_active_panel(open.panel_exit_app.gameObject));
-        Click("open_scene.Exit_app", open.Exit_app);
+        // The exit button shrinks while pressed and grows back on release.
+        var exit = Click("open_scene.active_panel(panel_exit_app)", () => open.active_panel(open.panel_exit_app.gameObject)).transform;
+        Click("efect_key.efect_down(" + exit.name + ")", () => press.efect_down(exit));
+        Click("efect_key.efect_up(" + exit.name + ")", () => press.efect_up(exit));
 
         var menu = Put<set_ghanimat_shojaat_menu>("set_ghanimat_shojaat_menu");
         Click("set_ghanimat_shojaat_menu._set", menu._set);
@@ -57,6 +58,9 @@ public static partial class Scenes
         loading.AddComponent<Loading>().sprite = Sprites("loading", 8);
         var open = Put<open_scene>("open_scene");
         open.ldng = loading.GetComponent<Loading>();
+        var exitPanel = open.panel_exit_app.transform;
+        Click("open_scene.de_active_panel(panel_exit_app)", () => open.de_active_panel(exitPanel.gameObject), exitPanel);
+        Click("open_scene.Exit_app", open.Exit_app, exitPanel);
         return open;
     }
 

@@ -17,7 +17,8 @@ public static partial class Scenes
         (convert.shojaat_4, convert.ghanimat_4, convert.string_matn_4) = (1000, 15000, "1000 > 15000");
         Off(convert.shojaat_kam_ast, convert.taad_kharid.gameObject);
         foreach (var n in Enumerable.Range(1, 4)) Click("Convert_GH_SH.clid_1(" + n + ")", () => convert.clid_1(n));
-        Click("Convert_GH_SH.kharid", convert.kharid);
+        Click("Convert_GH_SH.kharid", convert.kharid, convert.taad_kharid.transform);
+        Closes(convert.shojaat_kam_ast);
 
         var open = GameObject.Find("open_scene").GetComponent<open_scene>();
         Map<Select_Map_2>(open);
@@ -31,7 +32,9 @@ public static partial class Scenes
         var ad = Put<Test>("Test");
         Off(ad.img_net_ghat_ast.gameObject);
         Click("Test.Show", ad.Show);
-        Click("Test.Add_Daraei", ad.Add_Daraei).transform.SetParent(ad.img_add_coin.transform, false);
+        // The reward button pays and closes its popup.
+        var toggles = GameObject.Find("active_deactive").GetComponent<active_deactive>();
+        Click("Test.Add_Daraei", ad.Add_Daraei, ad.img_add_coin.transform).onClick.AddListener(() => toggles.__de_active_deactive(ad.img_add_coin.gameObject));
 
         var adad = Put<AdadPlugin>("AdadPlugin");
         Put<adadmanager>("adadmanager").adadd = adad;
@@ -41,8 +44,10 @@ public static partial class Scenes
         Click("Sabt_Nazar.Nazar", nazar.Nazar);
         var share = Put<enteshar>("enteshar");
         Off(share.panel_enteshar.gameObject);
-        Click("enteshar.kolan_nemikham", share.kolan_nemikham);
-        Click("enteshar.enteshar_dar_fazaye_majazi", share.enteshar_dar_fazaye_majazi);
+        var panel = share.panel_enteshar.gameObject;
+        Click("enteshar.kolan_nemikham", share.kolan_nemikham, panel.transform).onClick.AddListener(() => toggles.__de_active_deactive(panel));
+        Click("enteshar.enteshar_dar_fazaye_majazi", share.enteshar_dar_fazaye_majazi, panel.transform).onClick.AddListener(() => toggles.__de_active_deactive(panel));
+        Closes(panel);
     }
 
     /// <summary>A map's lock: its question and "not enough loot" panels start hidden.</summary>
@@ -52,7 +57,8 @@ public static partial class Scenes
         map.o_s = open;
         Off(map.panel_soal.gameObject, map.panel_kam_bood_ghanimat.gameObject);
         Click(typeof(T).Name + ".select_map", () => map.select_map());
-        Click(typeof(T).Name + ".taaed(1)", () => map.taaed(1));
+        Click(typeof(T).Name + ".taaed(1)", () => map.taaed(1), (Transform)map.panel_soal.transform);
+        Closes((GameObject)map.panel_kam_bood_ghanimat.gameObject);
     }
 
     /// <summary>Panels that the editor leaves inactive.</summary>

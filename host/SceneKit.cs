@@ -81,12 +81,21 @@ public static partial class Scenes
     static Sprite[] Sprites(string name, int count) =>
         Enumerable.Range(0, count).Select(i => (Sprite)Asset(typeof(Sprite), name + "_" + i)).ToArray();
 
-    /// <summary>A button named after what it calls, as class.method or class.method(argument).</summary>
-    static Button Click(string name, UnityAction call)
+    /// <summary>A button named after what it calls, as class.method or class.method(argument); one
+    /// that the game shows on a panel is that panel's child.</summary>
+    static Button Click(string name, UnityAction call, Transform panel = null)
     {
-        var b = Obj(name, Canvas).AddComponent<Button>();
+        var b = Obj(name, panel ?? Canvas).AddComponent<Button>();
         b.onClick.AddListener(call);
         return b;
+    }
+
+    /// <summary>The panel's close button, through the scene's active_deactive.</summary>
+    static void Closes(GameObject panel)
+    {
+        var toggles = UnityEngine.Object.FindObjectOfType<active_deactive>();
+        if (toggles == null) toggles = Put<active_deactive>("active_deactive");
+        Click("active_deactive.__de_active_deactive(" + panel.name + ")", () => toggles.__de_active_deactive(panel), panel.transform);
     }
 
     static Camera MainCamera()

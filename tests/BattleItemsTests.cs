@@ -113,6 +113,7 @@ public class BattleItemsTests
     {
         using var game = Battle();
         joon_bazikon.joon = 4;
+        Assert.Contains("no active button " + item + ".kharid", game.Run("click " + item + ".kharid"));
         var screen = game.Run("click " + item + ".__" + item, "wait 1", "show");
         Assert.Contains("[image] " + have + ":", screen);
         Assert.True(Time.timeScale < 0.001f);
@@ -128,20 +129,26 @@ public class BattleItemsTests
         Assert.Equal(1f, Time.timeScale);
     }
 
-    // J28: the air strike spends a charge, drops seven missiles and wrecks the tanks; with no
-    // charge left it does nothing.
+    // J28: the air strike spends a charge, drops seven missiles, wrecks the wave's tank, which
+    // fades out, and kills its soldiers; with no charge left it does nothing.
     [Fact]
-    public void Air_strike_spends_a_charge_and_wrecks_the_tanks()
+    public void Air_strike_spends_a_charge_and_wrecks_the_wave()
     {
         using var game = Battle();
         game.Run("wait 4");
-        var tank = new GameObject("tank") { tag = "tank" };
-        tank.transform.SetParent(GameObject.Find("temp").transform);
-        int wrecked = manager.counter_enfejar_tank + GameObject.Find("temp").transform.Cast<Transform>().Count(t => t.tag == "tank");
-        Assert.Contains("txt_tedad: 0", game.Run("click komak_havaee.komak", "wait 4", "show"));
+        var temp = GameObject.Find("temp").transform;
+        var tank = temp.Cast<Transform>().First(t => t.tag == "tank");
+        var soldiers = temp.Cast<Transform>().Select(t => t.GetComponent<doshman_deed>()).Where(d => d != null).ToList();
+        Assert.NotEmpty(soldiers);
+        var screen = game.Run("click komak_havaee.komak", "wait 1.5");
+        Assert.DoesNotContain("Exception", screen);
+        var wreck = GameObject.Find("tank_sokhte(Clone)").GetComponentsInChildren<Renderer>();
+        screen = game.Run("wait 3", "show");
+        Assert.Contains("txt_tedad: 0", screen);
         Assert.Equal(7, Missiles());
         Assert.True(tank == null);
-        Assert.True(manager.counter_enfejar_tank >= wrecked);
+        Assert.True(wreck[0].material.color.a < 1);
+        Assert.All(soldiers, d => Assert.True(d == null || d.deed));
 
         game.Run("click komak_havaee.komak", "wait 4");
         Assert.Equal(7, Missiles());

@@ -33,7 +33,7 @@ public class BattlePropsTests
         Assert.Equal(TPSA_AI.States.Chasing, zombie.Brain.State);
         game.Run("wait 3");
         Assert.Equal(TPSA_AI.States.Attacking, zombie.Brain.State);
-        Assert.Equal(80, soldier.Health);
+        Assert.Contains("[progress] HealthCircle: 0.80", game.Run("show"));
         game.Run("wait 10");
         Assert.Equal(80, soldier.Health);
     }
@@ -117,11 +117,12 @@ public class BattlePropsTests
         game.Run("click _select_gun.__set_guns(1)", "click TPSA_PlayerInventory.AddWeapon(1)", "click TPSA_PlayerInventory.DropWeapon(1)");
         Assert.True(Find<TPSA_WeaponController>().GetWeaponById(1).HasWeapon);
 
-        game.Run("click TPSA_PlayerInventory.AddItem(Bandage)", "click TPSA_PlayerInventory.SetMovingItem(0)", "click TPSA_PlayerInventory.MoveItem(1)");
+        Assert.Contains("no active button TPSA_PlayerInventory.SetMovingItem(0)", game.Run("click TPSA_PlayerInventory.SetMovingItem(0)"));
+        game.Run("click TPSA_PlayerInventory.AddItem(Bandage)", "key I", "click TPSA_PlayerInventory.SetMovingItem(0)", "click TPSA_PlayerInventory.MoveItem(1)");
         var items = Find<TPSA_PlayerInventory>().Items;
         Assert.True(items[0].Empty);
         Assert.False(items[1].Empty);
-        Assert.Equal(2, game.Run("key I", "click TPSA_PlayerInventory.AddItem(Bandage)", "show").Split("Qtd: 2\n").Length);
+        Assert.Equal(2, game.Run("click TPSA_PlayerInventory.AddItem(Bandage)", "show").Split("Qtd: 2\n").Length);
     }
 
     // J33: a click kicks the ball; past 30 units it is put back where it lay. The frame rate label

@@ -125,8 +125,8 @@ public class BattleTests
         Assert.NotNull(GameObject.Find("tank_sokhte(Clone)"));
     }
 
-    // J25: crouching puts the weapon away and keeps it; standing takes it again; the play time is
-    // added to time_c on the way out of the battle.
+    // J25: crouching puts the weapon away and keeps it; standing takes it again; a camera keeps the
+    // soldier in view; the play time is added to time_c on the way out of the battle.
     [Fact]
     public void The_soldier_crouches_into_cover_and_stands_with_his_weapon()
     {
@@ -142,6 +142,8 @@ public class BattleTests
         Assert.False(pc.IsCrouched);
         Assert.Equal(4, pc.PWController.GetCurrentWeaponIndex());
         Assert.Equal(1, TPSA_WeaponController.tedad_tir_doshman_for_koshtan);
+        var watch = GameObject.Find("LookAt_camera").transform;
+        Assert.True(Vector3.Angle(watch.forward, pc.transform.position - watch.position) < 1);
 
         int started = TPSA_PlayerController.time_shoro;
         game.Run("wait 10", "click open_scene.open(Menu)", "wait 3");

@@ -111,7 +111,8 @@ public class MenuDastavardTests
     {
         using var server = new GameServer();
         using var game = new Game(server: server);
-        var screen = game.Run("wait 3", "click piade_sazi_mosabeghe.___panel_Mosabeghe", "wait 1", "show");
+        Assert.Contains("no active button", game.Run("wait 3", "click piade_sazi_mosabeghe.___sabt"));
+        var screen = game.Run("click piade_sazi_mosabeghe.___panel_Mosabeghe", "wait 1", "show");
         Assert.Matches("txt_matn_mosabeghe: .+", screen);
         Assert.Equal(64, GameObject.Find("image_in_server").GetComponent<Image>().sprite.texture.width);
         Assert.Equal(64, GameObject.Find("mt").GetComponent<Image>().sprite.texture.width);
@@ -143,6 +144,7 @@ public class MenuDastavardTests
         var screen = game.Run("type i_f_mob " + mobile, "click piade_sazi_mosabeghe.___sabt", "wait 1", "show");
         Assert.Contains("[panel] Panel_nam_va_shmare_telfon", screen);
         Assert.Contains("txt_rotbe: \n", screen);
+        Assert.DoesNotContain("[panel] Panel_nam_va_shmare_telfon", game.Run("click active_deactive.__de_active_deactive(Panel_nam_va_shmare_telfon)", "show"));
     }
 
     // A save from an earlier contest loses its contest courage and entry id.

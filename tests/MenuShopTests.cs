@@ -63,6 +63,23 @@ public class MenuShopTests
         Assert.Equal("Menu", Engine.SceneName);
     }
 
+    // J12, J13, J14: each "not enough" panel closes with its button.
+    [Theory]
+    [InlineData("Select_Map_2.taaed(1)", "panel_kam_bood_ghanimat")]
+    [InlineData("kharid.kharid_tir_rpg", "panel_kambod")]
+    [InlineData("Convert_GH_SH.kharid", "shojaat_kam_ast")]
+    public void A_not_enough_panel_closes(string buy, string panel)
+    {
+        using var game = new Game();
+        game.Run("wait 2", "click Select_Map_2.select_map", "click Convert_GH_SH.clid_1(4)");
+        Game.Save("__GH", 10);
+        Assert.Null(GameObject.Find(panel));
+        game.Run("click " + buy, "wait 3");
+        Assert.NotNull(GameObject.Find(panel));
+        game.Run("click active_deactive.__de_active_deactive(" + panel + ")");
+        Assert.Null(GameObject.Find(panel));
+    }
+
     [Fact]
     public void An_unlocked_map_opens_without_asking()
     {
@@ -117,14 +134,15 @@ public class MenuShopTests
         Assert.Equal(12000, Read("__GH"));
     }
 
-    // J16
+    // J16: the reward button pays once and closes its popup.
     [Fact]
-    public void A_finished_ad_adds_its_loot()
+    public void A_finished_ad_adds_its_loot_once()
     {
         using var game = new Game();
         Assert.Contains("no active button Test.Add_Daraei", game.Run("wait 2", "click Test.Add_Daraei"));
-        var output = game.Run("click Test.Show", "wait 2", "click Test.Add_Daraei", "wait 2", "show");
+        var output = game.Run("click Test.Show", "wait 2", "click Test.Add_Daraei", "wait 2", "click Test.Add_Daraei", "wait 2", "show");
         Assert.Contains("[tapsell] showing ad", output);
+        Assert.Contains("no active button Test.Add_Daraei", output);
         Assert.Contains("txt_ghanimat: 2400", output);
     }
 
@@ -145,6 +163,17 @@ public class MenuShopTests
         Assert.Contains("prepareInterstitial(ir.adad.client.InterstitialAdListener)", output);
         Assert.DoesNotContain("showInterstitial", output);
         Assert.Contains("showInterstitial(", game.Run("wait 1.5"));
+    }
+
+    [Fact]
+    public void A_battle_creates_the_banner_and_turns_it_off()
+    {
+        using var game = new Game();
+        var output = game.Run("wait 2", "click open_scene.open(Main)", "wait 7");
+        Assert.Equal("Main", Engine.SceneName);
+        int created = output.IndexOf("createBannerAds(");
+        Assert.True(created > 0);
+        Assert.Contains("disableBannerAds()", output.Substring(created));
     }
 
     // J18
@@ -173,13 +202,16 @@ public class MenuShopTests
     public void The_share_panel_asks_once_a_run_and_never_after_no()
     {
         using var game = new Game("i\tmoj\t30\n");
-        var output = game.Run("wait 2", "click enteshar.enteshar_dar_fazaye_majazi");
+        var output = game.Run("wait 2", "click enteshar.enteshar_dar_fazaye_majazi", "show");
         Assert.Contains("setType(\"text/plain\")", output);
         Assert.Contains("startActivity(android.content.Intent)", output);
+        Assert.DoesNotContain("[panel] panel_enteshar", output);
         Engine.LoadScene("Menu");
         Assert.DoesNotContain("[panel] panel_enteshar", game.Run("wait 1", "show"));
 
-        game.Run("click enteshar.kolan_nemikham");
+        enteshar.active = true;
+        Engine.LoadScene("Menu");
+        Assert.DoesNotContain("[panel] panel_enteshar", game.Run("wait 1", "click enteshar.kolan_nemikham", "show"));
         enteshar.active = true;
         Engine.LoadScene("Menu");
         Assert.DoesNotContain("[panel] panel_enteshar", game.Run("wait 1", "show"));

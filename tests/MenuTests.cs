@@ -22,6 +22,20 @@ public class MenuTests
         Assert.Equal(width, Screen.width);
     }
 
+    // J1: in battle the water takes the tier's texture size, the grass shows from the middle tier,
+    // the colour effect only at the top one.
+    [Theory]
+    [InlineData(2048, true, true)]
+    [InlineData(512, false, false)]
+    public void A_battle_sets_water_grass_and_colour_effect_by_tier(int memory, bool grass, bool colour)
+    {
+        using var game = new Game(memory: memory);
+        game.Battle();
+        Assert.Equal(memory == 2048 ? 512 : 1, Object.FindObjectOfType<UnityStandardAssets.Water.Water>().textureSize);
+        Assert.Equal(grass, GameObject.Find("chaman") != null);
+        Assert.Equal(colour, Object.FindObjectOfType<AmplifyColorEffect>().enabled);
+    }
+
     // J2
     [Fact]
     public void Open_shows_loading_then_opens_the_Loading_scene()
@@ -53,9 +67,23 @@ public class MenuTests
         using var game = new Game();
         Assert.DoesNotContain("[panel] panel_exit_app", game.Run("wait 2", "show"));
         Assert.Contains("[panel] panel_exit_app", game.Run("key Escape", "show"));
-        game.Run("click open_scene.Exit_app", "wait 1");
+        Assert.DoesNotContain("[panel] panel_exit_app", game.Run("click open_scene.de_active_panel(panel_exit_app)", "wait 0.2", "show"));
+        Assert.Contains("no active button", game.Run("click open_scene.Exit_app"));
+        game.Run("key Escape", "click open_scene.Exit_app", "wait 1");
         Assert.True(game.Commands.Ended);
         Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt")));
+    }
+
+    [Fact]
+    public void A_pressed_button_shrinks_and_grows_back_on_release()
+    {
+        using var game = new Game();
+        game.Run("wait 2");
+        var button = GameObject.Find("open_scene.active_panel(panel_exit_app)").transform;
+        game.Run("click efect_key.efect_down(" + button.name + ")", "wait 0.2");
+        Assert.Equal(0.88f, button.localScale.x, 3);
+        game.Run("click efect_key.efect_up(" + button.name + ")", "wait 0.2");
+        Assert.Equal(Vector3.one, button.localScale);
     }
 
     // J3
