@@ -12,10 +12,6 @@ public class BattleItemsTests
         return game;
     }
 
-    /// <summary>A saved number as the game's own decode_16 reads it.</summary>
-    static int Saved(string key) =>
-        int.Parse(GameObject.FindWithTag("gamescripts").GetComponent<decode_16>().decode(PlayerPrefs.GetString(key), false));
-
     static int Missiles() => Object.FindObjectsOfType<Rigidbody>().Count(r => r.name.StartsWith("moshak"));
 
     // J13: a purchase takes its price from the loot, counts it in a_l_gh and adds to the amount,
@@ -26,7 +22,7 @@ public class BattleItemsTests
         using var game = new Game();
         Assert.Contains("txt_ak47: 30", game.Run("wait 3", "show"));
         var screen = game.Run("click kharid.kharid_tir_ak47", "wait 2", "show");
-        int price = Saved("a_l_gh");
+        int price = Game.Load("a_l_gh");
         Assert.True(price > 0);
         Assert.Contains("txt_ak47: 60", screen);
         Assert.Contains("txt_gh: " + (2000 - price), screen);
@@ -35,7 +31,7 @@ public class BattleItemsTests
         Engine.LoadScene("Menu");
         Assert.Contains("txt_ak47: 60", game.Run("wait 0.1", "show"));
         game.Run("click kharid.kharid_tir_ak47");
-        Assert.Equal(2 * price, Saved("a_l_gh"));
+        Assert.Equal(2 * price, Game.Load("a_l_gh"));
     }
 
     [Theory]
@@ -85,7 +81,7 @@ public class BattleItemsTests
         Assert.Equal(!revived, screen.Contains("[panel] panel_nabood"));
         Assert.Equal(revived ? 10 : 0, joon_bazikon.joon);
         Assert.Equal(revived ? 1f : 0.4f, Time.timeScale);
-        Assert.Equal(revived ? 500 : 999, Saved("__GH"));
+        Assert.Equal(revived ? 500 : 999, Game.Load("__GH"));
     }
 
     // J27: a shot takes armour first, then health; a second shot during the blood flash takes nothing.
@@ -121,7 +117,7 @@ public class BattleItemsTests
         screen = game.Run("click " + item + ".kharid", "wait 1", "show");
         Assert.DoesNotContain("[image] " + have + ":", screen);
         Assert.Equal(1f, Time.timeScale);
-        Assert.Equal(0, Saved(key));
+        Assert.Equal(0, Game.Load(key));
         Assert.Equal(item == "kharj_jelighe" ? (10, 4) : (0, 10), (joon_bazikon.joon_jelighe, joon_bazikon.joon));
 
         Assert.Contains("[image] " + none + ":", game.Run("click " + item + ".__" + item, "wait 1", "show"));
@@ -196,7 +192,7 @@ public class BattleItemsTests
         var screen = game.Run("click pouse_menu.de_active_panel_posue_2", "wait 1", "show");
         Assert.Contains("ok", screen.Split('\n'));
         Assert.Contains("txt_moj_posht_sar_ham: " + new PersianSupportForSilverlight.PersianMaker().ToPersian("3  موج پشت سرهم  =    15  شجاعت    300  غنیمت"), screen);
-        Assert.Equal((1300, 15, 15, 3), (Saved("__GH"), Saved("__SH"), Saved("shojaat_m"), Saved("m_p_s_h")));
-        Assert.Equal(0, Saved("SH_ROO"));
+        Assert.Equal((1300, 15, 15, 3), (Game.Load("__GH"), Game.Load("__SH"), Game.Load("shojaat_m"), Game.Load("m_p_s_h")));
+        Assert.Equal(0, Game.Load("SH_ROO"));
     }
 }

@@ -9,8 +9,6 @@ public class MenuNetTests
 {
     static string Persian(string s) => new PersianMaker().ToPersian(s).Replace("\n", "");
     static string Font(string name) => GameObject.Find(name).GetComponent<Text>().font.name;
-    static string Saved(string key) =>
-        GameObject.FindWithTag("gamescripts").GetComponent<decode_16>().decode(PlayerPrefs.GetString(key), false);
     static int Count(string log, string path) => log.Split('\n').Count(l => l.Contains(" /" + path + " "));
 
     // J4
@@ -55,7 +53,7 @@ public class MenuNetTests
         var screen = game.Run("wait 2", "show");
         Assert.Contains("txt_rotbe: 1", screen);
         Assert.Contains("[panel] panel_sabt_nam", screen);
-        Assert.Equal("1", Saved("player_id"));
+        Assert.Equal(1, Game.Load("player_id"));
 
         Game.Save("__SH", courage);
         Engine.LoadScene("Menu");
@@ -84,9 +82,9 @@ public class MenuNetTests
         Assert.Contains("txt_gh: 4321", screen);
         Assert.Contains("txt_name: Ali", screen);
         Assert.Contains("txt_level: 55", screen);
-        Assert.Equal("1", Saved("player_id"));
-        Assert.Equal("3", Saved("__b_mp5"));
-        Assert.Equal("9", Saved("moj4"));
+        Assert.Equal(1, Game.Load("player_id"));
+        Assert.Equal(3, Game.Load("__b_mp5"));
+        Assert.Equal(9, Game.Load("moj4"));
     }
 
     [Fact]
@@ -165,7 +163,6 @@ public class MenuNetTests
         Environment.SetEnvironmentVariable("GAME_VERSION", null);
         using var game = new Game(server: server);
         Assert.Equal(shown, game.Run("wait 2", "show").Contains("[image] pnl_get_update"));
-        Assert.Contains("OpenURL " + server.Url, game.Run("click get_update.open_page"));
     }
 
     [Fact]

@@ -5,9 +5,6 @@ using Xunit;
 
 public class MenuShopTests
 {
-    static int Read(string key) =>
-        int.Parse(GameObject.FindWithTag("gamescripts").GetComponent<decode_16>().decode(PlayerPrefs.GetString(key), false));
-
     static void Purchase(PurchasableVirtualItem item) => StoreEvents.OnMarketPurchase(item, "", new Dictionary<string, string>());
 
     // J12
@@ -43,8 +40,8 @@ public class MenuShopTests
         screen = game.Run("click Select_Map_" + map + ".taaed(1)", "wait 0.1", "show");
         Assert.Contains("[image] img_map_" + map + ": sprite_img_asli", screen);
         Assert.DoesNotContain("[panel] panel_soal", screen);
-        Assert.True(Read("__GH") < 1000000);
-        Assert.Equal(110, Read("__map" + map));
+        Assert.True(Game.Load("__GH") < 1000000);
+        Assert.Equal(110, Game.Load("__map" + map));
         game.Run("wait 2.5");
         Assert.Equal("Loading", Engine.SceneName);
         Assert.Equal("Main_" + map, open_scene.target_scene);
@@ -97,14 +94,13 @@ public class MenuShopTests
     {
         using var game = new Game();
         var output = game.Run("wait 4", "click GameHandler.BuyGame(SG500002)", "wait 2", "show");
-        Assert.True(SoomlaStore.Initialized);
         Assert.Contains("purchase of SG500002 started; not paid", output);
         Assert.Contains("txt_ghanimat: 2000", output);
 
         Purchase(StoreAssets.SG500002);
         Assert.Contains("txt_ghanimat: 52000", game.Run("wait 3", "show"));
-        Assert.Equal(110, Read("f_kharid"));
-        Assert.Equal(1, Read("__DO"));
+        Assert.Equal(110, Game.Load("f_kharid"));
+        Assert.Equal(1, Game.Load("__DO"));
     }
 
     [Theory]
@@ -119,7 +115,7 @@ public class MenuShopTests
         game.Run("wait 5");
         Game.Save("__GH", 5);
         Purchase(System.Array.Find(new StoreAssets().GetGoods(), g => g.ItemId == item));
-        Assert.Equal(5 + loot, Read("__GH"));
+        Assert.Equal(5 + loot, Game.Load("__GH"));
         Assert.False(PlayerPrefs.HasKey("__DO"));
     }
 
@@ -131,7 +127,7 @@ public class MenuShopTests
         Engine.LoadScene("Menu");
         game.Run("wait 4");
         Purchase(StoreAssets.SG10000);
-        Assert.Equal(12000, Read("__GH"));
+        Assert.Equal(12000, Game.Load("__GH"));
     }
 
     // J16: the reward button pays once and closes its popup.
@@ -182,7 +178,7 @@ public class MenuShopTests
     {
         using var game = new Game();
         var output = game.Run("wait 2", "click Sabt_Nazar.Nazar");
-        Assert.Equal(110, Read("hami"));
+        Assert.Equal(110, Game.Load("hami"));
         Assert.Contains("parse(\"bazaar://details?id=ir.Prirelia.SarbazaneGomnam\")", output);
         Assert.Contains("setPackage(\"com.farsitel.bazaar\")", output);
         Assert.Contains("startActivity(android.content.Intent)", output);

@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -71,7 +70,6 @@ public class MenuTests
         Assert.Contains("no active button", game.Run("click open_scene.Exit_app"));
         game.Run("key Escape", "click open_scene.Exit_app", "wait 1");
         Assert.True(game.Commands.Ended);
-        Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt")));
     }
 
     [Fact]

@@ -8,6 +8,5 @@ namespace MaterialUI
         float progress;
         public float currentProgress => progress;
         public void SetProgress(float value) => progress = Mathf.Clamp01(value);
-        public void SetProgress(float value, bool animate) => SetProgress(value);
     }
 }

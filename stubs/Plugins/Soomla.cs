@@ -84,7 +84,6 @@ namespace Soomla.Store
     public static class SoomlaStore
     {
         public static IStoreAssets Assets { get; private set; }
-        public static bool Initialized => Assets != null;
         public static bool Initialize(IStoreAssets assets)
         {
             Assets = assets;

@@ -17,15 +17,9 @@ namespace UnityEngine.AI
         public bool SetDestination(Vector3 p) { target = p; hasTarget = true; stopped = false; return true; }
         public bool hasPath => hasTarget;
         public bool pathPending => false;
-        public bool isOnNavMesh => true;
         public float remainingDistance => hasTarget ? Vector3.Distance(transform.position, target) : 0f;
-        public bool isStopped { get => stopped; set => stopped = value; }
-        public Vector3 nextPosition { get => transform.position; set => transform.position = value; }
         public void Stop() => stopped = true;
-        public void Stop(bool stopUpdates) => stopped = true;
         public void Resume() => stopped = false;
-        public void ResetPath() => hasTarget = false;
-        public bool Warp(Vector3 p) { transform.position = p; return true; }
 
         /// <summary>Called by the engine each frame, after Update.</summary>
         internal void Walk(float dt)
@@ -42,11 +36,4 @@ namespace UnityEngine.AI
     }
 
     public class NavMeshPath { public Vector3[] corners = new Vector3[0]; }
-    public class NavMeshObstacle : Behaviour { public bool carving; }
-    public struct NavMeshHit { public Vector3 position; public float distance; }
-    public static class NavMesh
-    {
-        public const int AllAreas = -1;
-        public static bool SamplePosition(Vector3 p, out NavMeshHit hit, float maxDistance, int mask) { hit = new NavMeshHit { position = p }; return true; }
-    }
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
             typeof(AndroidJavaObject).IsAssignableFrom(typeof(T)) ? (T)(object)new AndroidJavaObject(className + ".result") : default;
         public void Call(string method, params object[] args) => Debug.Log("[android] " + className + "." + method + "(" + Args(args) + ")");
         public T Call<T>(string method, params object[] args) { Call(method, args); return Result<T>(className + "." + method); }
-        public void CallStatic(string method, params object[] args) => Call(method, args);
         public T CallStatic<T>(string method, params object[] args) => Call<T>(method, args);
         public T Get<T>(string field) { Debug.Log("[android] " + className + "." + field); return Result<T>(className + "." + field); }
         public T GetStatic<T>(string field) => Get<T>(field);

@@ -14,12 +14,9 @@ namespace UnityEngine
         internal static bool inFixed;
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup => unscaledTime;
-        public static float timeSinceLevelLoad => time;
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float smoothDeltaTime => deltaTime;
         public static int frameCount => Engine.frame;
         public static float timeScale { get => scale; set => scale = Math.Max(0f, value); }
         internal static void Advance(float dt)
@@ -42,14 +39,6 @@ namespace UnityEngine
         Mouse0 = 323, Mouse1, Mouse2, Mouse3, Mouse4, Mouse5, Mouse6
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public struct Touch
-    {
-        public int fingerId;
-        public Vector2 position, deltaPosition;
-        public TouchPhase phase;
-    }
-
     public static class Input
     {
         internal sealed class State
@@ -66,33 +55,17 @@ namespace UnityEngine
         }
         internal static State next = new State(null, null, null);
         static State now = next;
-        static HashSet<KeyCode> before = new HashSet<KeyCode>();
 
         internal static void Advance()
         {
-            before = now.held;
             now = next;
             next = new State(null, null, null);
         }
 
         public static bool GetKeyDown(KeyCode key) => now.down.Contains(key);
         public static bool GetKey(KeyCode key) => now.held.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => before.Contains(key) && !now.held.Contains(key);
-        public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
-        public static bool GetButtonDown(string name) => name == "Fire1" ? GetKeyDown(KeyCode.Mouse0) : GetKeyDown(ButtonKey(name));
-        public static bool GetButton(string name) => name == "Fire1" ? GetKey(KeyCode.Mouse0) : GetKey(ButtonKey(name));
-        public static bool GetButtonUp(string name) => name == "Fire1" ? GetKeyUp(KeyCode.Mouse0) : GetKeyUp(ButtonKey(name));
-        static KeyCode ButtonKey(string name) => name == "Jump" ? KeyCode.Space : Enum.TryParse<KeyCode>(name, out var k) ? k : KeyCode.None;
         public static float GetAxis(string name) => now.axes.TryGetValue(name, out var v) ? v : 0f;
-        public static float GetAxisRaw(string name) => GetAxis(name);
-        public static Vector3 mousePosition => new Vector3(GetAxis("MouseX Position"), GetAxis("MouseY Position"), 0);
-        public static bool anyKeyDown => now.down.Count > 0;
-        public static bool anyKey => now.held.Count > 0;
-        public static int touchCount => 0;
-        public static Touch GetTouch(int i) => throw new ArgumentException("Index out of bounds.");
-        public static Touch[] touches => new Touch[0];
     }
 
     public enum RuntimePlatform { LinuxPlayer = 13, Android = 11, IPhonePlayer = 8, WindowsEditor = 7 }
@@ -102,12 +75,7 @@ namespace UnityEngine
         public static string version => "1.0";
         public static string persistentDataPath =>
             Path.GetFullPath(Environment.GetEnvironmentVariable("UNITY_DATA") is string d && d != "" ? d : "savedata");
-        public static string dataPath => persistentDataPath;
         public static RuntimePlatform platform => RuntimePlatform.Android;
-        public static bool isEditor => false;
-        public static bool isMobilePlatform => true;
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static string loadedLevelName => Engine.SceneName;
         public static void LoadLevel(string name) => Engine.RequestScene(name, null);
         public static AsyncOperation LoadLevelAsync(string name)
@@ -179,7 +147,6 @@ namespace UnityEngine
     public enum CopyTextureSupport { None = 0, Basic = 1 }
     public enum NPOTSupport { None = 0, Restricted = 1, Full = 2 }
     public enum GraphicsDeviceType { OpenGLES3 = 11, Null = 4 }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3 }
 
     /// <summary>This machine's values where .NET gives them; fixed plain values for the graphics
     /// fields.</summary>
@@ -200,7 +167,6 @@ namespace UnityEngine
             }
         }
         public static string deviceModel => "Linux PC";
-        public static string deviceName => Environment.MachineName;
         public static string operatingSystem => Environment.OSVersion.ToString();
         public static int processorCount => Environment.ProcessorCount;
         public static int processorFrequency => 2000;
@@ -237,33 +203,20 @@ namespace UnityEngine
         public static bool supportsVertexPrograms => true;
         public static bool supports3DTextures => true;
         public static bool supports3DRenderTextures => false;
-        public static bool supportsAccelerometer => false;
-        public static bool supportsGyroscope => false;
-        public static bool supportsVibration => false;
-        public static bool supportsLocationService => false;
-        public static bool SupportsRenderTextureFormat(RenderTextureFormat f) => f == RenderTextureFormat.ARGB32;
     }
 
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine(message);
         public static void LogError(object message) => Console.WriteLine(message);
         public static void LogException(Exception e) => Console.WriteLine(e);
-        public static void DrawLine(Vector3 a, Vector3 b, Color c = default) { }
-        public static void DrawRay(Vector3 a, Vector3 d, Color c = default) { }
     }
-
-    public struct Resolution { public int width, height, refreshRate; }
 
     public static class Screen
     {
         public static int width { get; private set; } = 1280;
         public static int height { get; private set; } = 720;
         public static bool fullScreen { get; set; }
-        public static int sleepTimeout { get; set; }
-        public static float dpi => 160f;
-        public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60 };
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
@@ -272,26 +225,12 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static QualityLevel currentLevel { get; set; } = QualityLevel.Good;
-        public static int GetQualityLevel() => (int)currentLevel;
-        public static void SetQualityLevel(int level, bool applyExpensiveChanges = true) => currentLevel = (QualityLevel)level;
     }
 }
 
+// Named in a using of some scripts, which call none of its members: one type keeps the namespace.
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name;
-        public int buildIndex;
-    }
-
-    public enum LoadSceneMode { Single, Additive }
-
-    public static class SceneManager
-    {
-        public static void LoadScene(string name) => Engine.RequestScene(name, null);
-        public static void LoadScene(string name, LoadSceneMode mode) => LoadScene(name);
-        public static AsyncOperation LoadSceneAsync(string name) => Application.LoadLevelAsync(name);
-        public static Scene GetActiveScene() => new Scene { name = Engine.SceneName };
-    }
+    public static class SceneManager { }
 }
+

@@ -61,7 +61,6 @@ namespace UnityEngine
                 return t;
             }
         }
-        public void LoadImageIntoTexture(Texture2D t) => t.LoadImage(bytes);
         public void Dispose() { }
     }
 }

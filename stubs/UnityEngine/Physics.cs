@@ -8,17 +8,12 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
-    public enum RigidbodyConstraints { None = 0, FreezeRotation = 112, FreezeAll = 126 }
-    public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
+        public Vector3 velocity;
         public float mass = 1f, drag, angularDrag = 0.05f;
         public bool useGravity = true, isKinematic, detectCollisions = true;
-        public RigidbodyConstraints constraints;
-        public CollisionDetectionMode collisionDetectionMode;
         public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
         {
             switch (mode)
@@ -36,13 +31,8 @@ namespace UnityEngine
             if (d.magnitude > radius) return;
             AddForce(d.normalized * force * (1 - d.magnitude / radius), mode);
         }
-        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { }
-        public void MovePosition(Vector3 p) => transform.position = p;
-        public void MoveRotation(Quaternion r) => transform.rotation = r;
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
-        public void Sleep() => velocity = Vector3.zero;
-        public void WakeUp() { }
     }
 
     public struct Bounds
@@ -61,7 +51,7 @@ namespace UnityEngine
         bool enabledField = true;
         public bool enabled { get => enabledField; set => enabledField = value; }
         public bool isTrigger;
-        public PhysicMaterial material, sharedMaterial;
+        public PhysicMaterial material;
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         internal virtual bool IsSphere => false;
         internal virtual Vector3 LocalCenter => Vector3.zero;
@@ -150,13 +140,11 @@ namespace UnityEngine
         internal override Vector3 LocalCenter => center;
         internal override Vector3 LocalSize => new Vector3(radius * 2, height, radius * 2);
     }
-    public class MeshCollider : Collider { public bool convex; }
     public class CharacterController : Collider
     {
         public Vector3 center;
         public float radius = 0.5f, height = 2f, slopeLimit = 45, stepOffset = 0.3f;
         public Vector3 velocity { get; private set; }
-        public bool isGrounded { get; private set; } = true;
         internal override Vector3 LocalCenter => center;
         internal override Vector3 LocalSize => new Vector3(radius * 2, height, radius * 2);
         public CollisionFlags Move(Vector3 motion)
@@ -165,7 +153,6 @@ namespace UnityEngine
             velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
             return CollisionFlags.None;
         }
-        public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); return true; }
     }
     public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
     public class PhysicMaterial : Object { }
@@ -206,12 +193,9 @@ namespace UnityEngine
         static List<Collider> All() => Engine.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled).ToList();
         static bool InMask(Collider c, int mask) => (mask & (1 << c.gameObject.layer)) != 0;
 
-        public static bool Raycast(Vector3 origin, Vector3 direction) => Raycast(origin, direction, out _, float.PositiveInfinity);
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) => Raycast(origin, direction, out _, maxDistance);
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) => Raycast(origin, direction, out hit, float.PositiveInfinity);
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask = DefaultRaycastLayers)
             => Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
-        public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray, out hit, float.PositiveInfinity);
         public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask = DefaultRaycastLayers)
         {
             hit = default;
@@ -231,15 +215,11 @@ namespace UnityEngine
                 }
             return hits.OrderBy(h => h.distance).ToArray();
         }
-        public static bool Linecast(Vector3 start, Vector3 end) => Linecast(start, end, out _);
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hit, int layerMask = DefaultRaycastLayers)
             => Raycast(start, end - start, out hit, (end - start).magnitude, layerMask);
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask) => Linecast(start, end, out _, layerMask);
         public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
             => All().Where(c => InMask(c, layerMask) && (c.ClosestPoint(position) - position).magnitude <= radius).ToArray();
-        public static bool CheckSphere(Vector3 position, float radius, int layerMask = DefaultRaycastLayers) => OverlapSphere(position, radius, layerMask).Length > 0;
-        public static void IgnoreCollision(Collider a, Collider b, bool ignore = true) { }
-        public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
 
         /// <summary>One step: bodies move, then each new, lasting and ended overlap is sent to both sides.</summary>
         internal static void Step(float dt)

@@ -13,9 +13,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveListener(UnityAction call) => listeners.Remove(call);
-        public void RemoveAllListeners() => listeners.Clear();
-        public int listenerCount => listeners.Count;
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
     }
 
@@ -23,8 +20,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-        public void RemoveListener(UnityAction<T0> call) => listeners.Remove(call);
-        public void RemoveAllListeners() => listeners.Clear();
         public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
     }
 }
@@ -33,19 +28,11 @@ namespace UnityEngine
 {
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition, sizeDelta, anchorMin, anchorMax, pivot;
+        public Vector2 sizeDelta, pivot;
         public Rect rect => new Rect(0, 0, sizeDelta.x, sizeDelta.y);
     }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-    public class Canvas : Behaviour
-    {
-        public RenderMode renderMode;
-        public Camera worldCamera;
-        public int sortingOrder;
-        public float scaleFactor = 1;
-    }
-    public class CanvasGroup : Behaviour { public float alpha = 1; public bool interactable = true, blocksRaycasts = true; }
+    public class Canvas : Behaviour { }
 }
 
 namespace UnityEngine.UI
@@ -56,11 +43,6 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
         public Material material;
-        public bool raycastTarget = true;
-        public RectTransform rectTransform => GetComponent<RectTransform>();
-        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) => color.a = alpha;
-        public void CrossFadeColor(Color c, float duration, bool ignoreTimeScale, bool useAlpha) => color = c;
-        public void SetAllDirty() { }
     }
     public class MaskableGraphic : Graphic { public bool maskable = true; }
 
@@ -69,12 +51,7 @@ namespace UnityEngine.UI
         public string text = "";
         public Font font;
         public int fontSize = 14;
-        public FontStyle fontStyle;
         public TextAnchor alignment;
-        public bool supportRichText = true, resizeTextForBestFit;
-        public float lineSpacing = 1;
-        public HorizontalWrapMode horizontalOverflow;
-        public VerticalWrapMode verticalOverflow;
     }
 
     public class Image : MaskableGraphic
@@ -82,19 +59,16 @@ namespace UnityEngine.UI
         public enum Type { Simple, Sliced, Tiled, Filled }
         public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
         public enum Origin360 { Bottom, Right, Top, Left }
-        public Sprite sprite, overrideSprite;
+        public Sprite sprite;
         public Type type;
         public FillMethod fillMethod;
         public int fillOrigin;
         public float fillAmount = 1f;
-        public bool fillClockwise = true, preserveAspect;
-        public void SetNativeSize() { }
     }
 
     public class RawImage : MaskableGraphic
     {
         public Texture texture;
-        public Rect uvRect = new Rect(0, 0, 1, 1);
     }
 
     public class Selectable : Behaviour
@@ -115,15 +89,10 @@ namespace UnityEngine.UI
     {
         public class SubmitEvent : UnityEvent<string> { }
         public class OnChangeEvent : UnityEvent<string> { }
-        public enum ContentType { Standard, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin }
         string textField = "";
         public Text textComponent;
-        public Graphic placeholder;
-        public int characterLimit;
-        public ContentType contentType;
         public SubmitEvent onEndEdit = new SubmitEvent();
         public OnChangeEvent onValueChanged = new OnChangeEvent();
-        public bool isFocused => false;
         public string text
         {
             get => textField;
@@ -134,32 +103,6 @@ namespace UnityEngine.UI
                 onValueChanged.Invoke(textField);
             }
         }
-        public void ActivateInputField() { }
-        public void DeactivateInputField() { }
     }
 
-    public class Slider : Selectable
-    {
-        public class SliderEvent : UnityEvent<float> { }
-        float valueField;
-        public float minValue, maxValue = 1;
-        public bool wholeNumbers;
-        public SliderEvent onValueChanged = new SliderEvent();
-        public float value { get => valueField; set { valueField = Mathf.Clamp(value, minValue, maxValue); onValueChanged.Invoke(valueField); } }
-    }
-
-    public class Toggle : Selectable
-    {
-        public class ToggleEvent : UnityEvent<bool> { }
-        bool isOnField;
-        public ToggleEvent onValueChanged = new ToggleEvent();
-        public bool isOn { get => isOnField; set { isOnField = value; onValueChanged.Invoke(value); } }
-    }
-
-    public class ScrollRect : Behaviour { public RectTransform content; public Vector2 normalizedPosition; public float verticalNormalizedPosition; }
-    public class Mask : Behaviour { }
-    public class Outline : Behaviour { public Color effectColor; }
-    public class Shadow : Behaviour { public Color effectColor; }
-    public class CanvasScaler : Behaviour { }
-    public class LayoutElement : Behaviour { }
 }
