@@ -33,7 +33,7 @@ public static partial class Scenes
         Off(ad.img_net_ghat_ast.gameObject);
         Click("Test.Show", ad.Show);
         // The reward button pays and closes its popup.
-        var toggles = GameObject.Find("active_deactive").GetComponent<active_deactive>();
+        var toggles = Toggles();
         Click("Test.Add_Daraei", ad.Add_Daraei, ad.img_add_coin.transform).onClick.AddListener(() => toggles.__de_active_deactive(ad.img_add_coin.gameObject));
 
         var adad = Put<AdadPlugin>("AdadPlugin");

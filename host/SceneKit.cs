@@ -90,11 +90,17 @@ public static partial class Scenes
         return b;
     }
 
+    /// <summary>The scene's show/hide for objects, made the first time a scene asks for it.</summary>
+    static active_deactive Toggles()
+    {
+        var toggles = UnityEngine.Object.FindObjectOfType<active_deactive>();
+        return toggles != null ? toggles : Put<active_deactive>("active_deactive");
+    }
+
     /// <summary>The panel's close button, through the scene's active_deactive.</summary>
     static void Closes(GameObject panel)
     {
-        var toggles = UnityEngine.Object.FindObjectOfType<active_deactive>();
-        if (toggles == null) toggles = Put<active_deactive>("active_deactive");
+        var toggles = Toggles();
         Click("active_deactive.__de_active_deactive(" + panel.name + ")", () => toggles.__de_active_deactive(panel), panel.transform);
     }
 
