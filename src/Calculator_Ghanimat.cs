@@ -72,6 +72,6 @@ public class Calculator_Ghanimat : MonoBehaviour
         }
 
         ghanimat = ghanimat + moj * moj;
-
+        print(ghanimat);
     }
 }

@@ -124,6 +124,7 @@ void LateUpdate(){
 				for (int i = 0; i < www.text.Length; i++) {
 					
 					if ((www.text [i] == '-') || (www.text.Length == i + 1)) {
+						if (www.text [i] != '-') javab = javab + www.text [i];
 						counter++;
 						k_p = true;
 						

@@ -28,7 +28,7 @@ public class Soccer : MonoBehaviour {
 
 	IEnumerator delay_curv(Rigidbody _rg){
 
-			_rg.AddRelativeForce( _rg.transform.forward * 60f + Vector3.up * 20f, ForceMode.Impulse);
+			_rg.AddRelativeForce( Vector3.forward * 60f + Vector3.up * 20f, ForceMode.Impulse);
 
 		for (int i = 0; i < 200; i++) {	
 

@@ -407,7 +407,10 @@ public class TPSA_AI : MonoBehaviour {
 			GoToTimedOut(aiTransform.position);
 		}
 		else if ( Agent.remainingDistance  > 0.1f)
+		{
 			Brain.GoToStatus = GoToStatus.Trying;
+			return;
+		}
 		else if(goToTimer > 1.8f)
 		{
 			Brain.GoToStatus = GoToStatus.ReachLocation;

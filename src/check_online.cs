@@ -59,7 +59,7 @@ public class check_online : MonoBehaviour {
 			form.AddField("id", __decode("player_id"));
 			WWW www = new WWW(url_check_online, form);
 			yield return www;  
-			// If the request fails, no new poll is started and polling stops.
+			// A failed request waits 60 s, as a reply other than '2' does.
 			if (string.IsNullOrEmpty(www.error))
 			{
 				// Looks only at the last character of the reply: '2' polls again at once, anything
@@ -69,6 +69,8 @@ public class check_online : MonoBehaviour {
 				} else {
 					StartCoroutine(delay_check(60));
 				}
+			} else {
+				StartCoroutine(delay_check(60));
 			}
 		} else {
 			StartCoroutine(delay_check(60));

@@ -9,6 +9,7 @@ public class doshman_deed : MonoBehaviour
     public int tedad_tir_koshtan;
     int counter_tir;
     public Transform navar_khoon;
+    float andaze_navar_khoon;
     public static int gun_id;
     public bool deed;
     public GameObject _ragdoll;
@@ -74,6 +75,7 @@ public class doshman_deed : MonoBehaviour
         code_decode = GameObject.FindWithTag("gamescripts");
         deed = false;
         counter_tir = 0;
+        andaze_navar_khoon = navar_khoon.localScale.x;
     }
     void LateUpdate()
     {
@@ -280,10 +282,9 @@ public class doshman_deed : MonoBehaviour
             counter_tir++;
 
         }
-        // Shrinks the bar in steps: with n = 4 and counter_tir = 1 it becomes 0.75 of its width.
-        // Because the width it starts from has already shrunk, the shrinking stacks from hit to
-        // hit.
-        navar_khoon.localScale = new Vector3(navar_khoon.localScale.x / tedad_tir_koshtan * (tedad_tir_koshtan - counter_tir), navar_khoon.localScale.y, navar_khoon.localScale.z);
+        // Shrinks the bar in steps: with n = 4 and counter_tir = 1 it becomes 0.75 of its full
+        // width, with counter_tir = 2 half of it.
+        navar_khoon.localScale = new Vector3(andaze_navar_khoon / tedad_tir_koshtan * (tedad_tir_koshtan - counter_tir), navar_khoon.localScale.y, navar_khoon.localScale.z);
         navar_khoon.position = new Vector3(navar_khoon.position.x - 0.5f, navar_khoon.position.y, navar_khoon.position.z);
         if (counter_tir >= tedad_tir_koshtan)
         {

@@ -14,6 +14,7 @@ public class efect : MonoBehaviour {
     // Use this for initialization
     private Vector3 __scale;
     private Text txt_move;
+    private float zaman_shoro_move;
    
     public float speed;
     void Start () {
@@ -25,9 +26,8 @@ public class efect : MonoBehaviour {
 	void Update () {
 	    if(active_move)
         {
-            // Time.time is since the game started, not since the move began, so with speed 1 and
-            // more than 1 second played, the text jumps straight to maghsad.
-            txt_move.transform.position = Vector3.Lerp(mabda.transform.position, maghsad.transform.position, Time.time*speed);
+            // With speed 1 the text reaches maghsad 1 second after the move began.
+            txt_move.transform.position = Vector3.Lerp(mabda.transform.position, maghsad.transform.position, (Time.time - zaman_shoro_move)*speed);
         }
 	}
 
@@ -54,6 +54,7 @@ public class efect : MonoBehaviour {
         txt_move = Instantiate(prefab_text, mabda.transform.position, Quaternion.identity) as Text;
         txt_move.transform.parent = canvas.transform;
         txt_move.text = t.ToString();
+        zaman_shoro_move = Time.time;
         active_move = true;
     }
 }

@@ -14,6 +14,7 @@ public class kharj_jelighe : MonoBehaviour
     public Image dashtan_jelighe;
     public Image nadashtan_jelighe;
     bool active;
+    bool dokme_zade;
 
 	GameObject code_decode;
 	/// <summary>
@@ -77,6 +78,7 @@ public class kharj_jelighe : MonoBehaviour
         if (active)
         {
             active = false;
+            dokme_zade = false;
             yield return new WaitForSeconds(0.5f);
             if (joon_bazikon.joon>0)
             {
@@ -89,15 +91,17 @@ public class kharj_jelighe : MonoBehaviour
                     nadashtan_jelighe.gameObject.SetActive(true);
                 }
                 yield return new WaitForSeconds(0.2f);
-                // Nearly freezes the game behind the panel. Time.timeScale 1 is restored by either
-                // button before its own wait, or that scaled wait would take almost forever.
-                Time.timeScale = 0.00001f;
+                // Nearly freezes the game behind the panel, unless a button was already pressed.
+                // Time.timeScale 1 is restored by either button before its own wait, or that
+                // scaled wait would take almost forever.
+                if (!dokme_zade) Time.timeScale = 0.00001f;
 
             }
         }
     }
     public void ensraf()
     {
+        dokme_zade = true;
         StartCoroutine(delay_enseraf());
     }
     IEnumerator delay_enseraf()
@@ -110,6 +114,7 @@ public class kharj_jelighe : MonoBehaviour
     }
     public void kharid()
     {
+        dokme_zade = true;
 		StartCoroutine(delay_kharid());
     }
     IEnumerator delay_kharid()

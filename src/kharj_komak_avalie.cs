@@ -13,6 +13,7 @@ public class kharj_komak_avalie : MonoBehaviour
     public Image dashtan_jabe_komak_avalie;
     public Image nadashtan_jabe_komak_avalie;
     bool active;
+    bool dokme_zade;
 
 	GameObject code_decode;
 	/// <summary>
@@ -69,6 +70,7 @@ public class kharj_komak_avalie : MonoBehaviour
         if (active)
         {
             active = false;
+            dokme_zade = false;
             yield return new WaitForSeconds(0.5f);
             if (joon_bazikon.joon>0)
             {
@@ -81,15 +83,16 @@ public class kharj_komak_avalie : MonoBehaviour
                     nadashtan_jabe_komak_avalie.gameObject.SetActive(true);
                 }
                 yield return new WaitForSeconds(0.2f);
-                // Near-zero timeScale pauses play; delay_enseraf and delay_kharid set it back to 1
-                // first so their WaitForSeconds can elapse.
-                Time.timeScale = 0.00001f;
+                // Near-zero timeScale pauses play unless a button was already pressed; delay_enseraf
+                // and delay_kharid set it back to 1 first so their WaitForSeconds can elapse.
+                if (!dokme_zade) Time.timeScale = 0.00001f;
 
             }
         }
     }
     public void ensraf()
     {
+        dokme_zade = true;
         StartCoroutine(delay_enseraf());
     }
     IEnumerator delay_enseraf()
@@ -102,6 +105,7 @@ public class kharj_komak_avalie : MonoBehaviour
     }
     public void kharid()
     {
+        dokme_zade = true;
 		StartCoroutine(delay_kharid());
     }
     IEnumerator delay_kharid()

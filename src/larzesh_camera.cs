@@ -48,6 +48,8 @@ public class larzesh_camera : MonoBehaviour {
 				StartCoroutine (delay_active ());
 				StartCoroutine (delay ());
 				larzesh ();
+			} else {
+				StartCoroutine (delay ());
 			}
 		}
 	}

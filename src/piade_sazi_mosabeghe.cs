@@ -36,12 +36,12 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
 
     public UnityEngine.UI.Image image_in_server;
 
-    public string url_start_mosabeghe = "http://203.0.113.10/get_info_mosabeghe.php";
-    public string url_sabt_mosabeghe = "http://203.0.113.10/set_info_mosabeghe.php";
-    public string url_get_matn_mosabeghe = "http://203.0.113.10/matn_mosabeghe.php";
+    public string url_start_mosabeghe = "https://203.0.113.10/get_info_mosabeghe.php";
+    public string url_sabt_mosabeghe = "https://203.0.113.10/set_info_mosabeghe.php";
+    public string url_get_matn_mosabeghe = "https://203.0.113.10/matn_mosabeghe.php";
 
-    public string _url_all = "http://203.0.113.10/get_score_mosabeghe.php";
-    public string url_get_image = "http://203.0.113.10/image/Image_Mosabeghe.png";
+    public string _url_all = "https://203.0.113.10/get_score_mosabeghe.php";
+    public string url_get_image = "https://203.0.113.10/image/Image_Mosabeghe.png";
 
     public GameObject lotfan_sabr_konid;
 
@@ -291,11 +291,11 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
             clear_info();
             StartCoroutine(www_get_score(int.Parse(shomare_mosabeghe)));
 
-            int maah = int.Parse(zaman_payan[5].ToString() + zaman_payan[6].ToString());
+            int maah = int.Parse(zaman_payan.Substring(0, 4)) * 12 + int.Parse(zaman_payan[5].ToString() + zaman_payan[6].ToString());
             int saal = int.Parse(zaman_payan[8].ToString() + zaman_payan[9].ToString());
 
 
-            int maah2 = int.Parse(zaman_alan[5].ToString() + zaman_alan[6].ToString());
+            int maah2 = int.Parse(zaman_alan.Substring(0, 4)) * 12 + int.Parse(zaman_alan[5].ToString() + zaman_alan[6].ToString());
             int saal2 = int.Parse(zaman_alan[8].ToString() + zaman_alan[9].ToString());
 
             if (maah2 > maah) {
@@ -408,8 +408,8 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
         form.AddField("score", PlayerPrefs.GetString("__SH"));
         form.AddField("score2", PlayerPrefs.GetString("__SH__2"));
 
-        form.AddField("moj", PlayerPrefs.GetString("moj"));
-        form.AddField("moj2", PlayerPrefs.GetString("moj__2"));
+        form.AddField("amoj", PlayerPrefs.GetString("moj"));
+        form.AddField("amoj2", PlayerPrefs.GetString("moj__2"));
 
         form.AddField("moj2", PlayerPrefs.GetString("moj2"));
         form.AddField("moj22", PlayerPrefs.GetString("moj2__2"));

@@ -565,7 +565,7 @@ public class sabte_name : MonoBehaviour
 
         if (PlayerPrefs.HasKey("player_id"))
         {
-            form.AddField("i", PlayerPrefs.GetString("player_id"));
+            form.AddField("i", Mosabeghe.active ? PlayerPrefs.GetString("player_id") : __decode("player_id").ToString());
             form.AddField("i2", SystemInfo.deviceUniqueIdentifier);
             www = new WWW(_url_sabt_name, form);
             yield return www;

@@ -29,7 +29,7 @@ public class show_hide_image_revyat : MonoBehaviour
     IEnumerator delay_start()
 
     {
-        yield return new WaitForSeconds(time_start_lerp + del_time_shoro);
+        yield return new WaitForSeconds(time_start_lerp);
         Color temp_Color = Color.white;
         temp_Color.a = 0;
         for (int i = 0; i <= 100; i++)

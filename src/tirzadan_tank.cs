@@ -165,9 +165,8 @@ Random.Range(time_delay_tir_zadan_min,time_delay_tir_zadan_max)
 		 
 		
 		
-// When moj is 0, Log10(0) gives negative infinity, so the spread turns infinite and the position
-// check below fails.
-float _moj = __decode("moj") ;
+// A missing or unreadable moj counts as wave 1, as ijad_doshman starts it, so Log10 gets 1 or more.
+float _moj = Mathf.Max(__decode("moj"), 1) ;
 
 float x = Mathf.Sin(_moj/10)+Mathf.Sin(_moj/20)+Mathf.Sin(_moj/100)+Mathf.Sin(_moj/50)+Mathf.Sin(_moj/5)+
 Mathf.Log10(_moj) + _moj/50 ;

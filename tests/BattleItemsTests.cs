@@ -120,7 +120,8 @@ public class BattleItemsTests
         Assert.Equal(0, Game.Load(key));
         Assert.Equal(item == "kharj_jelighe" ? (10, 4) : (0, 10), (joon_bazikon.joon_jelighe, joon_bazikon.joon));
 
-        Assert.Contains("[image] " + none + ":", game.Run("click " + item + ".__" + item, "wait 1", "show"));
+        // Cancelled as soon as the panel shows, before the game stops behind it: the game runs on.
+        Assert.Contains("[image] " + none + ":", game.Run("click " + item + ".__" + item, "wait 0.55", "show"));
         Assert.DoesNotContain("[image] " + none + ":", game.Run("click " + item + ".ensraf", "wait 1", "show"));
         Assert.Equal(1f, Time.timeScale);
     }

@@ -38,6 +38,22 @@ public class BattlePropsTests
         Assert.Equal(80, soldier.Health);
     }
 
+    // J30: sent to a place, the zombie keeps walking until it is there.
+    [Fact]
+    public void Zombie_sent_to_a_place_walks_there()
+    {
+        using var server = new GameServer();
+        using var game = Battle(server);
+        var zombie = Find<TPSA_AI_BigZombieBehaviour>();
+        var place = zombie.transform.position + new Vector3(0, 0, -6);
+        zombie.Sensor.GoToPosition = place;
+        zombie.Sensor.GoTo = true;
+        game.Run("wait 0.5");
+        Assert.Equal(TPSA_AI.States.GoToPosition, zombie.Brain.State);
+        game.Run("wait 3");
+        Assert.True(Vector3.Distance(place, zombie.transform.position) < 1.5f);
+    }
+
     // J30: a shot wounds it, and while wounded (15 s) it takes no damage; then shots kill it and
     // its body goes 13 s later.
     [Fact]
@@ -140,6 +156,12 @@ public class BattlePropsTests
         output = game.Run("wait 1");
         Assert.True(Vector3.Distance(start, ball.position) < 30);
         Assert.Contains("salam", output);
+
+        // A ball turned to face x is kicked along x.
+        ball.rotation = Quaternion.Euler(0, 90, 0);
+        var turned = ball.position;
+        game.Run("click Soccer");
+        Assert.True(ball.position.x - turned.x > Mathf.Abs(ball.position.z - turned.z));
     }
 
     // J33: the shaking prop moves up and down within its range, from 0.35 s on.

@@ -71,9 +71,12 @@ public class BattleTests
         Assert.True(Until(game, () => GameObject.FindWithTag("Enemy") != null, 20));
         var enemy = Nearest().GetComponent<doshman_deed>();
         var target = part == "sar" ? enemy.transform.Find("sar").gameObject : enemy.gameObject;
+        float bar = enemy.navar_khoon.localScale.x;
         for (int i = 1; i <= hits; i++)
         {
             Assert.True(enemy);
+            // The health bar shows the hits still needed, out of its full width.
+            Assert.Equal(bar * (hits - i + 1) / hits, enemy.navar_khoon.localScale.x, 4);
             game.Shoot(target);
         }
         Assert.False(enemy);
@@ -83,13 +86,16 @@ public class BattleTests
     }
 
     // J24
+    // A crouched soldier lets the shell pass, and the next one after he stands hits him; a map
+    // played before any wave of Main is saved aims its shells as at wave 1.
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void A_tank_shell_at_the_camera_shakes_it_and_takes_health_unless_crouched(bool crouched)
+    [InlineData(false, "Main")]
+    [InlineData(true, "Main")]
+    [InlineData(false, "Main_2")]
+    public void A_tank_shell_at_the_camera_shakes_it_and_takes_health_unless_crouched(bool crouched, string map)
     {
         using var game = new Game();
-        game.Battle();
+        game.Battle(map, ("__map2", 110));
         joon_bazikon.joon_jelighe = 1000;
         if (crouched) game.Run("click TPSA_PlayerController.click_neshastan");
         int i = 0;
@@ -97,6 +103,12 @@ public class BattleTests
         Assert.True(i < 600);
         Assert.Equal(!crouched, GameObject.Find("blood_larzesh") != null);
         Assert.Equal(crouched ? 10 : 7, joon_bazikon.joon);
+        Assert.DoesNotContain(Object.FindObjectsOfType<tirzadan_tank>(), t => float.IsNaN(t.character_asli.position.x));
+        if (!crouched) return;
+        game.Run("click TPSA_PlayerController.click_neshastan");
+        i = 0;
+        while (i++ < 600 && !game.Run("wait 0.5").Contains("tir tank")) { }
+        Assert.Equal(7, joon_bazikon.joon);
     }
 
     [Theory]

@@ -51,12 +51,13 @@ sealed class Game : IDisposable
     public static int Load(string key) =>
         int.Parse(GameObject.FindWithTag("gamescripts").GetComponent<decode_16>().decode(PlayerPrefs.GetString(key), false));
 
-    /// <summary>From the menu into the battle scene, with these numbers saved first.</summary>
+    /// <summary>From the menu into the battle scene, with these numbers saved first; a map other
+    /// than Main opens from its map button, once a save says it is bought.</summary>
     public void Battle(string scene = "Main", params (string key, int value)[] saves)
     {
         Run("wait 2");
         foreach (var (key, value) in saves) Save(key, value);
-        Run("click open_scene.open(" + scene + ")", "wait 4");
+        Run(scene == "Main" ? "click open_scene.open(Main)" : "click Select_Map_" + scene.Substring(5) + ".select_map", "wait 4");
     }
 
     /// <summary>Aims at the target (renamed "hadaf" for the host's aim) until nothing stands in the

@@ -130,6 +130,22 @@ public class MenuDastavardTests
         Assert.Contains("name_player_mosabeghe_1: \n", screen);
         Assert.DoesNotContain("[panel] Panel_nam_va_shmare_telfon", screen);
         Assert.Equal("09121234567", PlayerPrefs.GetString("mob"));
+        // The wave's two copies and moj2's are four fields.
+        Assert.Contains(",amoj,amoj2,moj2,moj22,", server.Log.Split('\n').First(l => l.Contains("/set_info_mosabeghe.php")));
+    }
+
+    // Registration stays open until the contest's last day, also when that day is in the next year.
+    [Theory]
+    [InlineData(1, "panel_sabt_mosabeghe")]
+    [InlineData(-1, "panel_etmam_mosabeghe")]
+    public void The_contest_is_open_until_its_last_day(int nextYear, string panel)
+    {
+        var end = nextYear > 0 ? new DateTime(DateTime.Today.Year + 1, 1, 1) : DateTime.Today.AddDays(-1);
+        Environment.SetEnvironmentVariable("GAME_CONTEST_END", end.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+        using var server = new GameServer();
+        Environment.SetEnvironmentVariable("GAME_CONTEST_END", null);
+        using var game = new Game(server: server);
+        Assert.Contains("[panel] " + panel, game.Run("wait 3", "click piade_sazi_mosabeghe.___Start_Mosabeghe", "wait 1", "show"));
     }
 
     [Theory]

@@ -60,6 +60,21 @@ public class MenuNetTests
         Assert.Contains("txt_rotbe: " + Persian(title), game.Run("wait 1", "show"));
     }
 
+    // J5: a player with an id, on a device the server doesn't know, is registered under that id.
+    [Fact]
+    public void A_saved_id_on_an_unknown_device_registers_under_that_id()
+    {
+        using var server = new GameServer();
+        using var game = new Game(server: server);
+        game.Run("wait 1");
+        PlayerPrefs.SetInt("action2", 1);
+        Game.Save("player_id", 3);
+        Game.Save("__SH", 600);
+        var screen = game.Run("wait 2", "show");
+        Assert.Contains("txt_rotbe: 1\n", screen);
+        Assert.Contains("[panel] panel_sabt_nam", screen);
+    }
+
     // J6: a reinstalled game on a known device restores its save; linking enables the restore button.
     [Fact]
     public void A_known_device_without_an_id_restores_its_save()
@@ -176,6 +191,14 @@ public class MenuNetTests
         Assert.Equal(1, Count(server.Log, "check_online_new.php"));
         game.Run("wait 60");
         Assert.Equal(2, Count(server.Log, "check_online_new.php"));
+
+        // A poll that finds no server is tried again a minute later.
+        server.Dispose();
+        game.Run("wait 60");
+        using var back = new GameServer();
+        UnityEngine.Object.FindObjectOfType<check_online>().url_check_online = back.Url + "check_online_new.php";
+        game.Run("wait 60");
+        Assert.Equal(1, Count(back.Log, "check_online_new.php"));
     }
 
     // J10

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class MenuTests
@@ -45,6 +46,19 @@ public class MenuTests
         game.Run("wait 2.5");
         Assert.Equal("Loading", Engine.SceneName);
         Assert.Equal("Main", open_scene.target_scene);
+    }
+
+    // The story image fades in and out from each start of the menu, however long the game has run.
+    [Fact]
+    public void The_story_image_fades_in_and_out_after_a_later_menu_start()
+    {
+        using var game = new Game();
+        game.Run("wait 10");
+        Engine.LoadScene("Menu");
+        game.Run("wait 2");
+        Assert.True(GameObject.Find("image_revyat").GetComponent<Image>().color.a > 0.2f);
+        game.Run("wait 6");
+        Assert.Null(GameObject.Find("image_revyat"));
     }
 
     [Fact]
@@ -135,8 +149,11 @@ public class MenuTests
     [Fact]
     public void Menu_shows_saved_loot_and_courage_and_counts_to_a_new_value()
     {
-        using var game = new Game("i\t__GH\t1500\ni\t__SH\t300\n");
-        Assert.Contains("txt_ghanimat: 1500", game.Run("wait 2", "show"));
+        using var game = new Game("i\t__GH\t1500\ni\t__SH\t300\ni\tmoj\t12\n");
+        var screen = game.Run("wait 2", "show");
+        Assert.Contains("txt_ghanimat: 1500", screen);
+        // What the first 12 waves pay in loot, as Calculator_Ghanimat reckons it at the menu's start.
+        Assert.Contains("2374", screen.Split('\n'));
         Game.Save("__GH", 4200);
         Assert.DoesNotContain("txt_ghanimat: 4200", game.Run("show"));
         Assert.Contains("txt_ghanimat: 4200", game.Run("wait 2", "show"));

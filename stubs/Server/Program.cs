@@ -31,8 +31,8 @@ string Day(DateTime d) => d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
 string ContestInfo()
 {
     var today = DateTime.Today;
-    var end = today.AddDays(7);
-    if (end.Year != today.Year) end = new DateTime(today.Year, 12, 31);
+    var set = Environment.GetEnvironmentVariable("GAME_CONTEST_END");
+    var end = string.IsNullOrEmpty(set) ? today.AddDays(7) : DateTime.Parse(set, CultureInfo.InvariantCulture);
     return "1_" + Day(today.AddDays(-7)) + "_" + Day(end) + "_" + Day(today) + "_" + ContestName + "_";
 }
 

@@ -52,7 +52,8 @@ sealed class Store
 
     public string Register(Form f)
     {
-        long id = Codec.Num(f["i"]);
+        // The game's own store takes the id as a plain number, as the client sends it outside the contest.
+        long id = coded || !Codec.IsCode(f["i"]) ? Codec.Num(f["i"]) : 0;
         var p = At(id > 0 ? id : nextId);
         foreach (var name in f.Names) p.Save[name] = f[name];
         if (Clean(f["n"]) != "") p.Name = Clean(f["n"]);
@@ -81,7 +82,7 @@ sealed class Store
         var extras = Field("__b_new_obj").Split('_', StringSplitOptions.RemoveEmptyEntries).Select(Codec.Num)
             .Concat(Enumerable.Repeat(0L, 8)).Take(8);
         return string.Concat(numbers.Select(n => (coded ? Codec.Encode(n) : n.ToString()) + "-"))
-            + p.Name + "-" + string.Concat(extras.Select(n => n + "_")) + "-";
+            + p.Name + "-" + string.Concat(extras.Select(n => n + "_"));
     }
 
     void RollWeek()
