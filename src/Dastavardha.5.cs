@@ -110,6 +110,7 @@ public partial class Dastavardha : MonoBehaviour
 
 
                 }
+                else net_ghat_ast.gameObject.SetActive(true);
 
             }
             else

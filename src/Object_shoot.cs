@@ -37,7 +37,7 @@ public class Object_shoot : MonoBehaviour {
 				Random.Range (0, 180));
 
 
-			Destroy (ss,3);
+			Destroy (ss,time_destroy);
 			if (ss.GetComponent<Rigidbody> ()) {
 				ss.GetComponent<Rigidbody> ().velocity = ss.transform.forward * speed_partab;
 			} else {

@@ -28,7 +28,7 @@ public class TPSA_AI_BigZombieBehaviour : TPSA_AI {
 	{
 		
 		// Looked up once on demand. This needs Brain.Target, which Awake finds by tag.
-		if (PController == null) {
+		if (PController == null && Brain.Target != null) {
 			PController = Brain.Target.GetComponent<TPSA_PlayerController>();
 		}
 		

@@ -59,7 +59,7 @@ public class TPSA_AI_FootstepsSounds : MonoBehaviour {
 			
 			// Pitch rises with speed but is clamped. A speed of 1 gives 1.07, which is limited to
 			// 1.
-			if(MovementSpeed < 0.1)
+			if(MovementSpeed < 0.1 && MovementSpeed >= -0.1f)
 				pitch = Mathf.Clamp01(0.77f);
 			else if(MovementSpeed < -0.1f)
 				pitch = Mathf.Clamp01(0.77f + MovementSpeed * -1f * 0.30f);

@@ -49,6 +49,14 @@ public class TPSA_AI_Sounds : MonoBehaviour {
 					if(FootstepsForest.Length != 0)
 						ACS = FootstepsForest[Random.Range(0, FootstepsForest.Length)]; 
 					break;
+				case "Dirty":
+					if(FootstepsDirty.Length != 0)
+						ACS = FootstepsDirty[Random.Range(0, FootstepsDirty.Length)]; 
+					break;
+				case "Gravel":
+					if(FootstepsGravel.Length != 0)
+						ACS = FootstepsGravel[Random.Range(0, FootstepsGravel.Length)]; 
+					break;
 			}
 
 		return ACS;

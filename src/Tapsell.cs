@@ -133,7 +133,7 @@ public class Test : MonoBehaviour
 				{			
 					Debug.Log ("onFinished, adId:" + result.adId + ", zoneId:" + result.zoneId + ", completed:" + result.completed.ToString () + ", rewarded:" + result.rewarded.ToString ());
 
-					if (result.completed) {
+					if (result.completed && result.rewarded) {
 
                     StartCoroutine(delay_add_coin());
 						

@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using UnityEngine;
 /// <summary>
 /// Shrinks a button over four frames on press and grows it back on release. The two flags make
-/// release act only after the shrink has finished, and a new press act only after the growth is
-/// done.
+/// release act only after the shrink has finished (an earlier release waits for it), and a new
+/// press act only after the growth is done.
 /// </summary>
 public class efect_key : MonoBehaviour {
 	Vector3 local_scal;
 	bool active_yakbar, active_yekbar_2;
+	bool raha_shod;
 	void Start () {
 		active_yekbar_2 = false;
 		active_yakbar = true;
@@ -20,6 +21,7 @@ public class efect_key : MonoBehaviour {
 		if(active_yakbar)
 		{
 			active_yakbar = false;
+			raha_shod = false;
 			StartCoroutine( delay(clid));
 		}
 	}
@@ -35,9 +37,11 @@ public class efect_key : MonoBehaviour {
 			yield return new WaitForSeconds(0f);
 		}
 		active_yekbar_2 = true;
+		if(raha_shod) efect_up(c);
 	}
 	public void efect_up(Transform clid)
 	{
+		raha_shod = true;
 		if(active_yekbar_2)
 		{
 			active_yekbar_2 = false;

@@ -40,11 +40,11 @@ public class get_best_score : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Acts only when both requests ended the same way. If one succeeds and the other fails,
-		// neither flag pair is complete and the loading image stays shown.
-		if((active_loding && active_loding_hafte) || (active_loading_net_ghat_ast && active_loading_net_ghat_ast_hafte))
+		// Acts once both requests have ended; if either failed, the loading image closes and the
+		// name panel stays.
+		if((active_loding || active_loading_net_ghat_ast) && (active_loding_hafte || active_loading_net_ghat_ast_hafte))
 		{
-			if(active_loading_net_ghat_ast)
+			if(active_loading_net_ghat_ast || active_loading_net_ghat_ast_hafte)
 			{
 				print("gh");
 				active_loading_net_ghat_ast_hafte = false;

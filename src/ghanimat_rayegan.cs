@@ -88,9 +88,9 @@ public class ghanimat_rayegan : MonoBehaviour {
 		yield return www;
 		if(string.IsNullOrEmpty (www.error))
 		{
-			// The day key uses only the last two characters of the server reply. A reply shorter
-			// than two characters throws here.
-			string date_date = "kj3hfk" + www.text[www.text.Length - 2] + www.text[www.text.Length - 1];
+			// The day key holds the whole date of the server reply, so the same day of another
+			// month is a new day.
+			string date_date = "kj3hfk" + www.text;
 			
 			if(PlayerPrefs.GetString("tgh") != date_date)
 			{

@@ -14,11 +14,12 @@ public class image_download : MonoBehaviour {
 		}
 		private IEnumerator get_image ()
 		{
-				// The download has no error check; a failed load still creates a sprite from
-				// whatever texture WWW returns.
+				// A failed load leaves the sprite as it was.
 				WWW www = new WWW (url);
 				yield return www;
-				mt.sprite = Sprite.Create (www.texture, new Rect (0, 0, www.texture.width, www.texture.height), new Vector2 (0.5f, 0.5f));
+				if (string.IsNullOrEmpty (www.error))
+					mt.sprite = Sprite.Create (www.texture, new Rect (0, 0, www.texture.width, www.texture.height), new Vector2 (0.5f, 0.5f));
+				www.Dispose ();
 		}
 
 }

@@ -74,7 +74,7 @@ public class kharj_jelighe : MonoBehaviour
     IEnumerator delay_kharj_jelighe()
     {
         // active blocks a second request until ensraf or kharid resets it, so repeated taps open
-        // one panel.
+        // one panel; with no health left no panel opens and the next request may try again.
         if (active)
         {
             active = false;
@@ -97,6 +97,7 @@ public class kharj_jelighe : MonoBehaviour
                 if (!dokme_zade) Time.timeScale = 0.00001f;
 
             }
+            else active = true;
         }
     }
     public void ensraf()

@@ -66,7 +66,7 @@ public class kharj_komak_avalie : MonoBehaviour
     }
     IEnumerator delay_kharj_komak_avalie()
     {
-        // Guard against overlapping requests; cleared only by ensraf or kharid.
+        // Guard against overlapping requests; cleared by ensraf or kharid, or when no health is left.
         if (active)
         {
             active = false;
@@ -88,6 +88,7 @@ public class kharj_komak_avalie : MonoBehaviour
                 if (!dokme_zade) Time.timeScale = 0.00001f;
 
             }
+            else active = true;
         }
     }
     public void ensraf()

@@ -135,12 +135,12 @@ look_at_temp.LookAt(_character);
 		
 
 		// A step of 0.30 against a tolerance of 0.31 lets the loop stop rather than swing back and
-		// forth. Raw euler values are compared, so a 350/10 pair turns the long way round.
-		while(Mathf.Abs(look_at_temp.eulerAngles.y - look_at.eulerAngles.y) >0.31f){
+		// forth. The turn takes the short way round, so a 350/10 pair turns 20 degrees.
+		while(Mathf.Abs(Mathf.DeltaAngle(look_at.eulerAngles.y, look_at_temp.eulerAngles.y)) >0.31f){
 			
 
 			
-			if (look_at_temp.eulerAngles.y > look_at.eulerAngles.y){
+			if (Mathf.DeltaAngle(look_at.eulerAngles.y, look_at_temp.eulerAngles.y) > 0){
 				
 				look_at.eulerAngles =new Vector3
        (look_at.eulerAngles.x, look_at.eulerAngles.y+0.30f , look_at.eulerAngles.z);

@@ -124,11 +124,11 @@ void Update () {
 
 		
 
-		while(Mathf.Abs(look_at_temp.eulerAngles.y - look_at.eulerAngles.y) >0.31f){
+		while(Mathf.Abs(Mathf.DeltaAngle(look_at.eulerAngles.y, look_at_temp.eulerAngles.y)) >0.31f){
 			
 
 			
-			if (look_at_temp.eulerAngles.y > look_at.eulerAngles.y){
+			if (Mathf.DeltaAngle(look_at.eulerAngles.y, look_at_temp.eulerAngles.y) > 0){
 				
 				look_at.eulerAngles =new Vector3
        (look_at.eulerAngles.x, look_at.eulerAngles.y+0.30f , look_at.eulerAngles.z);
