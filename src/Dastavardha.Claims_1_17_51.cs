@@ -10,11 +10,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_51() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_52");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -77,7 +77,7 @@ public partial class Dastavardha : MonoBehaviour
                 WWWForm form2 = new WWWForm();
                 form2.AddField("p", "PROJECT_KEY_PLACEHOLDER");
                 form2.AddField("v", "d_51");
-                form2.AddField("i", decode("player_id"));
+                form2.AddField("i", __decode("player_id"));
                 WWW www2 = new WWW(url_get_vaziat_dastavard, form2);
                 yield return www2;
 
@@ -89,13 +89,13 @@ public partial class Dastavardha : MonoBehaviour
                         print("hale...");
 
                         PlayerPrefs.SetInt("_d51", 1);                       
-                        int gh = decode("__GH");
+                        int gh = __decode("__GH");
                         gh += gh_51_shojaat_tamam;
-                        code("__GH", gh);
+                        __code("__GH", gh);
                         manager.ghanimat = gh;
-                        int sh = decode("__SH");
+                        int sh = __decode("__SH");
                         sh += sh_51_shojaat_tamam;
-                        code("__SH", sh);
+                        __code("__SH", sh);
                         manager.shojaat = sh;
 
                         show_dastavardha();
@@ -136,11 +136,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_1() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_1");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -153,13 +153,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d1", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_1_baz_kardan_map_jadid;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_1_baz_kardan_map_jadid;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -189,11 +189,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_2() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_2");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -206,13 +206,13 @@ public partial class Dastavardha : MonoBehaviour
 
 
                 PlayerPrefs.SetInt("_d2", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_2_hemayat_az_ma;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_2_hemayat_az_ma;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -243,11 +243,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_3() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_3");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -261,13 +261,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d3", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_3_avalin_pardakht;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_3_avalin_pardakht;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -300,11 +300,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_4() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_4");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -317,13 +317,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d4", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_4_etmam_moj_1;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_4_etmam_moj_1;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -354,11 +354,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_5() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_5");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -371,13 +371,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d5", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_5_etmam_moj_5;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_5_etmam_moj_5;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -408,11 +408,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_6() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_6");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -425,13 +425,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d6", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_6_etmam_moj_10;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_6_etmam_moj_10;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -462,11 +462,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_7() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_7");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -479,13 +479,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d7", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_7_etmam_moj_20;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_7_etmam_moj_20;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -516,11 +516,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_8() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_8");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -533,13 +533,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d8", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_8_etmam_moj_50;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_8_etmam_moj_50;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -570,11 +570,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_9() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_9");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -587,13 +587,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d9", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_9_etmam_moj_100;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_9_etmam_moj_100;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -625,11 +625,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_10() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_10");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -642,13 +642,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d10", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_10_etmam_moj_200;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_10_etmam_moj_200;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -681,11 +681,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_11() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_11");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -698,13 +698,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d11", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_11_etmam_moj_300;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_11_etmam_moj_300;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -735,11 +735,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_12() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_12");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -752,13 +752,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d12", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_12_etmam_moj_400;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_12_etmam_moj_400;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -789,11 +789,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_13() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_13");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -806,13 +806,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d13", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_13_etmam_moj_500;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_13_etmam_moj_500;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -843,11 +843,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_14() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_14");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -860,13 +860,13 @@ public partial class Dastavardha : MonoBehaviour
                 
 
                 PlayerPrefs.SetInt("_d14", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_14_koshtan_10;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_14_koshtan_10;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -897,11 +897,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_15() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_15");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -914,13 +914,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d15", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_15_koshtan_100;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_15_koshtan_100;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();
@@ -951,11 +951,11 @@ public partial class Dastavardha : MonoBehaviour
     }
 
     IEnumerator www_btn_16() {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm form = new WWWForm();
         form.AddField("p", "PROJECT_KEY_PLACEHOLDER");
         form.AddField("v", "d_16");
-        form.AddField("i", decode("player_id"));
+        form.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, form);
         yield return www;
 
@@ -968,13 +968,13 @@ public partial class Dastavardha : MonoBehaviour
                
 
                 PlayerPrefs.SetInt("_d16", 1);
-                int gh = decode("__GH");
+                int gh = __decode("__GH");
                 gh += gh_16_koshtan_500;
-                code("__GH", gh);
+                __code("__GH", gh);
                 manager.ghanimat = gh;
-                int sh = decode("__SH");
+                int sh = __decode("__SH");
                 sh += sh_16_koshtan_500;
-                code("__SH", sh);
+                __code("__SH", sh);
                 manager.shojaat = sh;
 
                 show_dastavardha();

@@ -10,11 +10,11 @@ public partial class Dastavardha : MonoBehaviour
 {
     IEnumerator www_btn_35()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_35");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -24,14 +24,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d35", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_35_moj_posht_sar_ham_20;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_35_moj_posht_sar_ham_20;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -61,11 +61,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_36()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_36");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -75,14 +75,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d36", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_36_moj_posht_sar_ham_30;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_36_moj_posht_sar_ham_30;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -112,11 +112,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_37()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_37");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -126,14 +126,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d37", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_37_moj_posht_sar_ham_40;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_37_moj_posht_sar_ham_40;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -163,11 +163,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_38()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_38");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -177,14 +177,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d38", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_38_moj_posht_sar_ham_50;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_38_moj_posht_sar_ham_50;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -214,11 +214,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_39()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_39");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -228,14 +228,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d39", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_39_moj_posht_sar_ham_100;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_39_moj_posht_sar_ham_100;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -265,11 +265,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_40()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_40");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -279,14 +279,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d40", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_40_ghanimat_10000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_40_ghanimat_10000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -316,11 +316,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_41()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_41");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -330,14 +330,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d41", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_41_ghanimat_100000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_41_ghanimat_100000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -367,11 +367,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_42()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_42");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -381,14 +381,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d42", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_42_ghanimat_200000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_42_ghanimat_200000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -418,11 +418,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_43()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_43");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -432,14 +432,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d43", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_43_ghanimat_500000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_43_ghanimat_500000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -469,11 +469,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_44()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_44");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -483,14 +483,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d44", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_44_ghanimat_1000000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_44_ghanimat_1000000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -520,11 +520,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_45()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_45");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -534,14 +534,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d45", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_45_shojaat_10000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_45_shojaat_10000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -571,11 +571,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_46()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_46");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -585,14 +585,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d46", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_46_shojaat_100000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_46_shojaat_100000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -622,11 +622,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_47()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_47");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -636,14 +636,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d47", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_47_shojaat_200000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_47_shojaat_200000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -673,11 +673,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_48()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_48");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -687,14 +687,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d48", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_48_shojaat_500000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_48_shojaat_500000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -724,11 +724,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_49()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_49");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -738,14 +738,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d49", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_49_shojaat_1000000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_49_shojaat_1000000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }
@@ -775,11 +775,11 @@ public partial class Dastavardha : MonoBehaviour
     }
     IEnumerator www_btn_50()
     {
-        print(decode("player_id"));
+        print(__decode("player_id"));
         WWWForm f = new WWWForm();
         f.AddField("p", "YOUR_PASSWORD");
         f.AddField("v", "d_50");
-        f.AddField("i", decode("player_id"));
+        f.AddField("i", __decode("player_id"));
         WWW www = new WWW(url_get_vaziat_dastavard, f);
         yield return www;
 
@@ -789,14 +789,14 @@ public partial class Dastavardha : MonoBehaviour
             if (www.text == "0")
             {
                 PlayerPrefs.SetInt("_d50", 1);
-                int int_coin = decode("__GH");
+                int int_coin = __decode("__GH");
                 int_coin = int_coin + gh_50_shojaat_10000000;
-                code("__GH", int_coin);
+                __code("__GH", int_coin);
                 manager.ghanimat = int_coin;
 
-                int int_shojaat = decode("__SH");
+                int int_shojaat = __decode("__SH");
                 int_shojaat = int_shojaat + sh_50_shojaat_10000000;
-                code("__SH", int_shojaat);
+                __code("__SH", int_shojaat);
                 manager.shojaat = int_shojaat;
                 show_dastavardha();
             }

@@ -104,7 +104,7 @@ public partial class Dastavardha : MonoBehaviour {
 		// This row counts as reached only when the stored value equals exactly 110. Any other
 		// value, including the default, shows 0/1 with an empty bar, because this row has no
 		// partial progress.
-		if (khandan_meghdar("__map2") == 110) 
+		if (__decode("__map2") == 110) 
 		  {
 		 	// The claimed flag is consulted only after the row is reached. A saved _d1 of 1 with
 		 	// the value still below the unlock leaves the row in progress, yet it still counts
@@ -124,7 +124,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Same exact-110 rule as the map row, keyed on "hami". Every other value shows as 0/1.
-		if (khandan_meghdar("hami") == 110) 
+		if (__decode("hami") == 110) 
 		  {
 		 	if(PlayerPrefs.GetInt("_d2") == 1){Txt_btn_2_hemayat_az_ma.text = matn_btn_kasb_shode;img_sabt_2_hemayat_az_ma.sprite = sprite_tik;}
 		 	else{saber++;Txt_btn_2_hemayat_az_ma.text = matn_btn_kast;img_sabt_2_hemayat_az_ma.sprite = sprite_sabz;}
@@ -141,7 +141,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Same exact-110 rule, keyed on "f_kharid". There is no partial state between 0/1 and 1/1.
-		if (khandan_meghdar("f_kharid") == 110) 
+		if (__decode("f_kharid") == 110) 
 		  {
 		 	if(PlayerPrefs.GetInt("_d3") == 1){Txt_btn_3_avalin_pardakht.text = matn_btn_kasb_shode;img_sabt_3_avalin_pardakht.sprite = sprite_tik;}
 		 	else{saber++;Txt_btn_3_avalin_pardakht.text = matn_btn_kast;img_sabt_3_avalin_pardakht.sprite = sprite_sabz;}
@@ -159,8 +159,8 @@ public partial class Dastavardha : MonoBehaviour {
 
 		 // Entries 4 to 13 all use the sum moj + moj2 as their wave count, so progress saved under
 		 // either key moves every wave milestone.
-		 int moj = khandan_meghdar("moj");
-         int moj2 = khandan_meghdar("moj2");
+		 int moj = __decode("moj");
+         int moj2 = __decode("moj2");
 		 
 		// The thresholds use >=, so reaching exactly the target counts as reached. For example, a
 		// sum of 1 completes entry 4.
@@ -349,7 +349,7 @@ public partial class Dastavardha : MonoBehaviour {
 
 		// Entries 14 to 20 all read the single counter t_d. Raising it past a higher target marks
 		// every lower one as reached too.
-		int td = khandan_meghdar("t_d");
+		int td = __decode("t_d");
 		if(td >= 10 )
 		 {
 		 	// As with every counter row, a flag of 1 is ignored while td is below the target. The
@@ -475,7 +475,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Entries 21 to 28 all read t_t_d. Their targets run from 1 to 5,000.
-		int ttd = khandan_meghdar("t_t_d");
+		int ttd = __decode("t_t_d");
 		if(ttd >= 1 )
 		 {
 		 	if(PlayerPrefs.GetInt("_d21") == 1){Txt_btn_21_nabood_kardan_yek_tank_doshman.text = matn_btn_kasb_shode;img_sabt_21_nabood_kardan_yek_tank_doshman.sprite = sprite_tik;}
@@ -617,7 +617,7 @@ public partial class Dastavardha : MonoBehaviour {
 
 		// Entries 29 to 32 all read t_h_d. The smallest target is 100, so no row here is reached
 		// below 100.
-		int t_h_d = khandan_meghdar("t_h_d");
+		int t_h_d = __decode("t_h_d");
 		if(t_h_d >= 100 )
 		 {
 		 	if(PlayerPrefs.GetInt("_d29") == 1){Txt_btn_29_hed_shoot_sad_doshman.text = matn_btn_kasb_shode;img_sabt_29_hed_shoot_sad_doshman.sprite = sprite_tik;}
@@ -688,7 +688,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Entries 33 to 39 all read m_p_s_h. Their targets are 5, 10, 20, 30, 40, 50 and 100.
-		int m_p_s_h = khandan_meghdar("m_p_s_h");
+		int m_p_s_h = __decode("m_p_s_h");
 		if(m_p_s_h >= 5 )
 		 {
 		 	if(PlayerPrefs.GetInt("_d33") == 1){Txt_btn_33_rad_kardan_panj_moj_posht_sar_ham.text = matn_btn_kasb_shode;img_sabt_33_rad_kardan_panj_moj_posht_sar_ham.sprite = sprite_tik;}
@@ -810,7 +810,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Entries 40 to 44 all read a_l_gh. Their targets run from 10,000 to 1,000,000.
-		int a_l_gh = khandan_meghdar("a_l_gh");
+		int a_l_gh = __decode("a_l_gh");
 		if(a_l_gh >= 10000 )
 		 {
 		 	if(PlayerPrefs.GetInt("_d40") == 1){Txt_btn_40_kharj_kardan_dahezar_ghanimat.text = matn_btn_kasb_shode;img_sabt_40_kharj_kardan_dahezar_ghanimat.sprite = sprite_tik;}
@@ -904,7 +904,7 @@ public partial class Dastavardha : MonoBehaviour {
         }
 
 		// Entries 45 to 50 all read __SH. These have the largest targets in the list.
-		int _SH = khandan_meghdar("__SH");
+		int _SH = __decode("__SH");
 		if(_SH >= 10000 )
 		 {
 		 	if(PlayerPrefs.GetInt("_d45") == 1){Txt_btn_45_be_dast_avardan_dahezar_shojaat.text = matn_btn_kasb_shode;img_sabt_45_be_dast_avardan_dahezar_shojaat.sprite = sprite_tik;}

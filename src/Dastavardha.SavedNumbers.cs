@@ -39,10 +39,4 @@ public partial class Dastavardha : MonoBehaviour {
 		PlayerPrefs.SetString(name, p1);
 		PlayerPrefs.SetString(name2, p2);
 	}
-
-	// Dastavardha.5 and .7 read and write under the names decode and code, DastAvardha.4 reads
-	// under khandan_meghdar.
-	private int decode(string name) { return __decode(name); }
-	private void code(string name, int value) { __code(name, value); }
-	private int khandan_meghdar(string name) { return __decode(name); }
 }
