@@ -10,9 +10,7 @@ public class Open_in_loading : MonoBehaviour {
 
         if (TPSA_PlayerController.time_shoro > 0) {
             if (Time.time > TPSA_PlayerController.time_shoro) {
-                int temp = PlayerPrefs.GetInt("time_c");
-                temp += ((int)Time.time - (TPSA_PlayerController.time_shoro));
-                PlayerPrefs.SetInt("time_c", temp);
+                PlayerPrefs.SetInt("time_c", PlayerPrefs.GetInt("time_c") + ((int)Time.time - (TPSA_PlayerController.time_shoro)));
             }
             TPSA_PlayerController.time_shoro = 0;
         }

@@ -79,10 +79,7 @@ public class Reduce_Ghanimat : MonoBehaviour
         if ((__decode("__GH") - t) >= 0)
         {
 
-            int j = __decode("__GH");
-
-            j = j - t;
-            __code("__GH", j);
+            __code("__GH", __decode("__GH") - t);
 
         }
 

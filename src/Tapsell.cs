@@ -155,10 +155,7 @@ public class Test : MonoBehaviour
         img_add_coin.gameObject.SetActive(true);
    }
     public void Add_Daraei(){
-        int hht = 0;
-        hht= __decode("__GH");
-        hht=hht+ tapsell_add_ghanimat;
-        __code("__GH",hht);
+        __code("__GH",__decode("__GH") + tapsell_add_ghanimat);
         manager.ghanimat = __decode("__GH");
     }
 	void Update(){

@@ -114,10 +114,8 @@ public class code_avalie_data : MonoBehaviour
     {
         int value = PlayerPrefs.GetInt(name);
         // The same key is then overwritten with a string, so the original integer is not kept.
-        string test_person = GetComponent<code_16>().code(value.ToString(), true);
-        PlayerPrefs.SetString(name, test_person);
+        PlayerPrefs.SetString(name, GetComponent<code_16>().code(value.ToString(), true));
         name += "__2";
-        test_person = GetComponent<code_16>().code(value.ToString(), false);
-        PlayerPrefs.SetString(name, test_person);
+        PlayerPrefs.SetString(name, GetComponent<code_16>().code(value.ToString(), false));
     }
 }

@@ -100,10 +100,7 @@ public class ghanimat_rayegan : MonoBehaviour {
 				
 				// Tiers: below 50, 50 to 99, and 100 and up. Each branch re-reads "moj".
 				if(__decode("moj") < 50) {	
-					int ghanimat = 0;
-					ghanimat = __decode("__GH");	
-					ghanimat += add_ghanimat_0_ta_50;
-					__code("__GH",ghanimat);
+					__code("__GH",__decode("__GH") + add_ghanimat_0_ta_50);
 					// Reads the value back from storage, so manager holds what was saved, or 0 if
 					// the check rejects it.
 					manager.ghanimat = __decode("__GH");
@@ -114,10 +111,7 @@ public class ghanimat_rayegan : MonoBehaviour {
 				}
 				else if(__decode("moj") >= 50 && __decode("moj") < 100) 
 				{
-					int ghanimat = 0;
-					ghanimat = __decode("__GH");	
-					ghanimat += add_ghanimat_50_ta_100;
-					__code("__GH",ghanimat);
+					__code("__GH",__decode("__GH") + add_ghanimat_50_ta_100);
 					manager.ghanimat = __decode("__GH");
 					
 					
@@ -126,10 +120,7 @@ public class ghanimat_rayegan : MonoBehaviour {
 				}
 				else if(__decode("moj") >= 100)
 				{
-					int ghanimat = 0;
-					ghanimat = __decode("__GH");	
-					ghanimat += add_ghanimat_100_be_bala;
-					__code("__GH",ghanimat);
+					__code("__GH",__decode("__GH") + add_ghanimat_100_be_bala);
 					manager.ghanimat = __decode("__GH");
 					
 					

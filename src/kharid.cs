@@ -765,27 +765,22 @@ public class kharid : MonoBehaviour {
 		// 500 and a price of 500 leaves 0.
 		if( __decode("__GH") - tedad_kam_shodan_ghanimat_tir_kolt >= 0)
 		{
-			int a = __decode("__GH") ;
-			a -= tedad_kam_shodan_ghanimat_tir_kolt ; 
 
 			// The balance is written back before anything else changes. If a later step throws,
 			// the loot is already spent.
-			__code("__GH" , a) ; 
+			__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_tir_kolt) ; 
 
 
-			// Re-reads the value just stored rather than using a. If the check in __decode fails,
+			// Re-reads the value just stored. If the check in __decode fails,
 			// the manager sees 0.
 			manager.ghanimat = __decode("__GH") ; 
 			// "a_l_gh" accumulates every price paid. A missing or rejected key counts as 0, so the
 			// total restarts from this price.
-			int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_kolt ; 
-			__code("a_l_gh" , b) ; 
+			__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_kolt) ; 
 
 
-			int c = __decode("__b_kolt") ;
-			c+= tedad_ezafe_shodan_tir_kolt ; 
 
-			__code("__b_kolt" , c) ; 
+			__code("__b_kolt" , __decode("__b_kolt") + tedad_ezafe_shodan_tir_kolt) ; 
 			
 			}
 			
@@ -804,21 +799,16 @@ public class kharid : MonoBehaviour {
 	{
 		if( __decode("__GH") - tedad_kam_shodan_ghanimat_tir_ak47 >= 0)
 		{
-			int a = __decode("__GH") ;
-			a -= tedad_kam_shodan_ghanimat_tir_ak47 ; 
 
 			
-			__code("__GH" , a) ; 
+			__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_tir_ak47) ; 
 			
 			manager.ghanimat = __decode("__GH") ; 
-			int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_ak47 ; 
 			
-			__code("a_l_gh" , b) ; 
-			int c = __decode("__b_ak47") ; 
+			__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_ak47) ; 
 			
-			c += tedad_ezafe_shodan_tir_ak47 ; 
 			
-			__code("__b_ak47" , c) ; 	
+			__code("__b_ak47" , __decode("__b_ak47") + tedad_ezafe_shodan_tir_ak47) ; 	
 		}
 			
 		else
@@ -834,21 +824,16 @@ public class kharid : MonoBehaviour {
 	{
 		if( __decode("__GH") - tedad_kam_shodan_ghanimat_tir_rpg >= 0 )
 		{
-			int a = __decode("__GH") ;
-			a-= tedad_kam_shodan_ghanimat_tir_rpg ; 
 			
-			__code("__GH" , a) ; 
+			__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_tir_rpg) ; 
 			
 			manager.ghanimat = __decode("__GH") ; 
 			
 			
-			int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_rpg ; 
 			
-			__code("a_l_gh" , b) ; 
-			int c = __decode("__b_rpg") ; 
+			__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_rpg) ; 
 
-			c += tedad_ezafe_shodan_tir_rpg ; 
-			__code("__b_rpg" , c) ; 
+			__code("__b_rpg" , __decode("__b_rpg") + tedad_ezafe_shodan_tir_rpg) ; 
 		}
 			
 		else
@@ -864,24 +849,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_tir_rpk >= 0 )
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_tir_rpk ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_tir_rpk) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_rpk ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_rpk") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_rpk) ; 
 
-		c += tedad_ezafe_shodan_tir_rpk ; 
 
-		__code("__b_rpk" , c) ; 	
+		__code("__b_rpk" , __decode("__b_rpk") + tedad_ezafe_shodan_tir_rpk) ; 	
 	}
 			
 		else
@@ -900,23 +880,18 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_tir_svd >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_tir_svd ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_tir_svd) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_svd ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_svd") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_tir_svd) ; 
 
-		c += tedad_ezafe_shodan_tir_svd ; 
-		__code("__b_svd" , c) ;
+		__code("__b_svd" , __decode("__b_svd") + tedad_ezafe_shodan_tir_svd) ;
 		}
 		else
 		{	panel_kambod.gameObject.SetActive(true) ; 
@@ -934,24 +909,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_jelighe >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_jelighe ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_jelighe) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_jelighe ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_jelighe") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_jelighe) ; 
 
-		c += tedad_ezafe_shodan_jelighe ; 
 
-		__code("__b_jelighe" , c) ; 	
+		__code("__b_jelighe" , __decode("__b_jelighe") + tedad_ezafe_shodan_jelighe) ; 	
 	}
 			
 		else
@@ -970,24 +940,19 @@ public class kharid : MonoBehaviour {
 	{
 		if( __decode("__GH") - tedad_kam_shodan_ghanimat_komak_haye_avalie >= 0)
 		{
-			int a = __decode("__GH") ;
-			a-= tedad_kam_shodan_ghanimat_komak_haye_avalie ; 
 			
 			
-			__code("__GH" , a) ; 
+			__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_komak_haye_avalie) ; 
 			
 			
 			manager.ghanimat = __decode("__GH") ; 
 			
 			
-			int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_komak_haye_avalie ; 
 			
-			__code("a_l_gh" , b) ; 
-			int c = __decode("__b_komak_avalie") ; 
+			__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_komak_haye_avalie) ; 
 			
-			c += tedad_ezafe_shodan_komak_haye_avalie ; 
 			
-			__code("__b_komak_avalie" , c) ; 		
+			__code("__b_komak_avalie" , __decode("__b_komak_avalie") + tedad_ezafe_shodan_komak_haye_avalie) ; 		
 		}
 			
 		else
@@ -1005,23 +970,18 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_narenjak >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_narenjak ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_narenjak) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_narenjak ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_narenjak") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_narenjak) ; 
 
-		c += tedad_ezafe_shodan_narenjak ; 
-		__code("__b_narenjak" , c) ; 
+		__code("__b_narenjak" , __decode("__b_narenjak") + tedad_ezafe_shodan_narenjak) ; 
 		// The grenade purchase also refreshes the in-game grenade counter on the player
 		// controller, when one is assigned. This is done directly, with no count-up animation.
 		if(tpc)
@@ -1042,24 +1002,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_hamle_havaei >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_hamle_havaei ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_hamle_havaei) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_hamle_havaei ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_hamle_havaei") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_hamle_havaei) ; 
 
-		c += tedad_ezafe_shodan_hamle_havaei ; 
 
-		__code("__b_hamle_havaei" , c) ; 
+		__code("__b_hamle_havaei" , __decode("__b_hamle_havaei") + tedad_ezafe_shodan_hamle_havaei) ; 
 		// The air-strike purchase likewise sets the count text on the assigned komak_havaee
 		// directly, when one is assigned.
 		if(k_h)
@@ -1080,24 +1035,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_j3 >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_j3 ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_j3) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_j3 ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_j3") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_j3) ; 
 
-		c += tedad_ezafe_shodan_j3 ; 
 
-		__code("__b_j3" , c) ; 
+		__code("__b_j3" , __decode("__b_j3") + tedad_ezafe_shodan_j3) ; 
 		}
 		else
 		{	panel_kambod.gameObject.SetActive(true) ; 
@@ -1113,24 +1063,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_kheybar >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_kheybar ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_kheybar) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 	
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_kheybar ; 
 		
-		__code("a_l_gh" , b) ; 
-		int c = __decode("__b_kheybar") ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_kheybar) ; 
 		
-		c += tedad_ezafe_shodan_kheybar ; 
 		
-		__code("__b_kheybar" , c) ; 
+		__code("__b_kheybar" , __decode("__b_kheybar") + tedad_ezafe_shodan_kheybar) ; 
 		}
 		else
 		{	panel_kambod.gameObject.SetActive(true) ; 
@@ -1146,24 +1091,19 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_narenjakandaz >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_narenjakandaz ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_narenjakandaz) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_narenjakandaz ; 
 		
-		__code("a_l_gh" , b) ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_narenjakandaz) ; 
 		
-		int c = __decode("__b_narenjakandaz") ; 
 
-		c += tedad_ezafe_shodan_narenjakandaz ; 
-		__code("__b_narenjakandaz" , c) ; 
+		__code("__b_narenjakandaz" , __decode("__b_narenjakandaz") + tedad_ezafe_shodan_narenjakandaz) ; 
 		}
 		else
 		{	panel_kambod.gameObject.SetActive(true) ; 
@@ -1179,25 +1119,20 @@ public class kharid : MonoBehaviour {
 	{
 	if( __decode("__GH") - tedad_kam_shodan_ghanimat_mp5 >= 0)
 	{
-		int a = __decode("__GH") ;
-		a-= tedad_kam_shodan_ghanimat_mp5 ; 
 		
 		
-		__code("__GH" , a) ; 
+		__code("__GH" , __decode("__GH") - tedad_kam_shodan_ghanimat_mp5) ; 
 		
 		
 		manager.ghanimat = __decode("__GH") ; 
 		
 		
-		int b = __decode("a_l_gh") + tedad_kam_shodan_ghanimat_mp5 ; 
 		
-		__code("a_l_gh" , b) ; 
+		__code("a_l_gh" , __decode("a_l_gh") + tedad_kam_shodan_ghanimat_mp5) ; 
 		
-		int c = __decode("__b_mp5") ; 
 
-		c += tedad_ezafe_shodan_mp5 ; 
 		
-		__code("__b_mp5" , c) ; 
+		__code("__b_mp5" , __decode("__b_mp5") + tedad_ezafe_shodan_mp5) ; 
 		}
 		else
 		{	panel_kambod.gameObject.SetActive(true) ; 

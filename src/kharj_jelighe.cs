@@ -124,9 +124,7 @@ public class kharj_jelighe : MonoBehaviour
         yield return new WaitForSeconds(.5f);
         // Runs even when the stored count is 0, so the count then goes to -1.
         joon_bazikon.joon_jelighe = 10;
-		int _teammm = __decode ("__b_jelighe");
-		_teammm--;
-		__code ("__b_jelighe", _teammm);
+		__code ("__b_jelighe", __decode ("__b_jelighe") - 1);
 
 		dashtan_jelighe.gameObject.SetActive(false);
 		nadashtan_jelighe.gameObject.SetActive(false);

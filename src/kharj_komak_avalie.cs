@@ -116,9 +116,7 @@ public class kharj_komak_avalie : MonoBehaviour
         // Restores health to 10 before decrementing the stored count. Nothing here checks the
         // count is above 0, so it can go negative.
         joon_bazikon.joon = 10;
-		int _teammm = __decode ("__b_komak_avalie");
-		_teammm--;
-		__code ("__b_komak_avalie", _teammm);
+		__code ("__b_komak_avalie", __decode ("__b_komak_avalie") - 1);
 
 		dashtan_jabe_komak_avalie.gameObject.SetActive(false);
 		nadashtan_jabe_komak_avalie.gameObject.SetActive(false);

@@ -71,9 +71,7 @@ public class komak_havaee : MonoBehaviour {
         // nothing.
         if (__decode("__b_hamle_havaei")>0)
         {
-			int _teammm = __decode ("__b_hamle_havaei");
-			_teammm--;
-			__code ("__b_hamle_havaei", _teammm);
+			__code ("__b_hamle_havaei", __decode ("__b_hamle_havaei") - 1);
             // Re-reads from storage so the label shows what was actually saved.
             txt_tedad.text = __decode("__b_hamle_havaei").ToString();
             StartCoroutine(delay_hamle());

@@ -556,9 +556,7 @@ public class reload_gun : MonoBehaviour
     {
 
 
-        int count_tir = PlayerPrefs.GetInt("tir_c");
-        count_tir++;
-        PlayerPrefs.SetInt("tir_c", count_tir);
+        PlayerPrefs.SetInt("tir_c", PlayerPrefs.GetInt("tir_c") + 1);
 
   
 

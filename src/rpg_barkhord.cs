@@ -113,9 +113,7 @@ public class rpg_barkhord : MonoBehaviour {
 			if (active_all) {
 				active_all = false;
 				manager.counter_enfejar_tank ++;
-                int ht_1_a = __decode("t_t_d");
-                ht_1_a = ht_1_a + 1;
-                __code("t_t_d", ht_1_a);
+                __code("t_t_d", __decode("t_t_d") + 1);
                 if (particle_enfejar_other)
                 {
                     Destroy(Instantiate(particle_enfejar_other, transform.position, Quaternion.identity), time_particle);
@@ -160,9 +158,7 @@ public class rpg_barkhord : MonoBehaviour {
                  // still there.
                  Destroy(child.gameObject);
                 float valase_tank_sokhte=0;
-                int ht_1_a=__decode("t_t_d");
-                ht_1_a=ht_1_a+1;
-                __code("t_t_d",ht_1_a);
+                __code("t_t_d",__decode("t_t_d")+1);
 
                 // The wreck's turret takes the yaw of the child named "root". With no such child
                 // it takes 0, and with several the last one wins.
@@ -210,9 +206,7 @@ public class rpg_barkhord : MonoBehaviour {
                         manager.counter_enfejar_tank ++;
                         GameObject t_s = Instantiate(tank_sokhte, col.transform.position, col.transform.rotation) as GameObject;
                         float valase_tank_sokhte = 0;
-                        int ht_1_a = __decode("t_t_d");
-                        ht_1_a = ht_1_a + 1;
-                        __code("t_t_d", ht_1_a);
+                        __code("t_t_d", __decode("t_t_d") + 1);
                         foreach (Transform child_in in col.transform)
                         {
                             if (child_in.name == "root")
@@ -258,9 +252,7 @@ public class rpg_barkhord : MonoBehaviour {
 			{
 				manager.counter_koshtan++;
 				
-                int h6=__decode("t_d");
-                h6=h6+1;
-                __code("t_d",h6);
+                __code("t_d",__decode("t_d")+1);
                 col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
 				col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
 				col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
@@ -301,9 +293,7 @@ public class rpg_barkhord : MonoBehaviour {
 			{
 				manager.counter_koshtan++;
 				
-                int h6=__decode("t_d");
-                h6=h6+1;
-                __code("t_d",h6);
+                __code("t_d",__decode("t_d")+1);
                 col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
 				col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
 				col.transform.gameObject.GetComponent<doshman_deed>().tir_khordan ();
