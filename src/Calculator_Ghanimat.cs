@@ -60,15 +60,15 @@ public class Calculator_Ghanimat : MonoBehaviour
         {
             // Divisions by 5, 100, 50 and 10 are integer divisions, so those terms change only in
             // steps. For example, i = 1 gives (21 / 10) = 2.
-            float vrz = 2f * Mathf.Sin((i + 20) / 1.2f) + 3 * Mathf.Sin((i + 20) / 5) + Mathf.Sin((i + 20) / 100) + Mathf.Sin((i + 20) / 50) + Mathf.Sin((i + 20) / 5) + 2 * ((i + 20) / 10) + 4;
-            float vrz2 = 2f * Mathf.Sin((i - 10) / 1.2f) + 3 * Mathf.Sin((i - 10) / 5) + Mathf.Sin((i - 10) / 100) + Mathf.Sin((i - 10) / 50) + Mathf.Sin((i - 10) / 5) + 5 * (i - 10) / 50;
-            ghanimat = ghanimat + 15 * Mathf.FloorToInt(vrz);
-            ghanimat = ghanimat + 10 * Mathf.FloorToInt(vrz);
-            ghanimat = ghanimat + 20 * Mathf.FloorToInt(vrz2);
+            float tedad_doshman = 2f * Mathf.Sin((i + 20) / 1.2f) + 3 * Mathf.Sin((i + 20) / 5) + Mathf.Sin((i + 20) / 100) + Mathf.Sin((i + 20) / 50) + Mathf.Sin((i + 20) / 5) + 2 * ((i + 20) / 10) + 4;
+            float tedad_tank = 2f * Mathf.Sin((i - 10) / 1.2f) + 3 * Mathf.Sin((i - 10) / 5) + Mathf.Sin((i - 10) / 100) + Mathf.Sin((i - 10) / 50) + Mathf.Sin((i - 10) / 5) + 5 * (i - 10) / 50;
+            ghanimat = ghanimat + 15 * Mathf.FloorToInt(tedad_doshman);
+            ghanimat = ghanimat + 10 * Mathf.FloorToInt(tedad_doshman);
+            ghanimat = ghanimat + 20 * Mathf.FloorToInt(tedad_tank);
             // This term depends on the total wave count moj, not on i, so every wave adds the same
             // amount.
             ghanimat = ghanimat + 5 * moj + 10;
-            ghanimat = ghanimat + 5 * Mathf.FloorToInt(vrz);
+            ghanimat = ghanimat + 5 * Mathf.FloorToInt(tedad_doshman);
         }
 
         ghanimat = ghanimat + moj * moj;

@@ -74,12 +74,12 @@ public class Convert_GH_SH : MonoBehaviour
 
     }
     /// <summary>
-    /// temp_1 selects one of the four preset rates, 1 to 4. Any other value leaves the text
+    /// shomare selects one of the four preset rates, 1 to 4. Any other value leaves the text
     /// unchanged and makes kharid do nothing but refresh.
     /// </summary>
-    public void clid_1(int temp_1)
+    public void clid_1(int shomare)
     {
-        number_chenge = temp_1;
+        number_chenge = shomare;
         if (number_chenge == 1)
         {
             txt_chenge.text = string_matn_1;

@@ -462,31 +462,31 @@ void LateUpdate(){
 	void set_new_obj (string temp_string_new_obj)
 	{
 		int counter = 0;
-		string temp = "";
+		string adad = "";
 		for (int i = 0; i < temp_string_new_obj.Length; i++) {
 			if (temp_string_new_obj [i] != '_') {
-				temp = temp + temp_string_new_obj [i];
+				adad = adad + temp_string_new_obj [i];
 			} else {
 				if (counter == 0) {
-					__code ("__b_narenjak", int.Parse (temp));
+					__code ("__b_narenjak", int.Parse (adad));
 				} else if (counter == 1) {
-					__code ("__b_hamle_havaei", int.Parse (temp));
+					__code ("__b_hamle_havaei", int.Parse (adad));
 				} else if (counter == 2) {
-					__code ("__b_j3", int.Parse (temp));
+					__code ("__b_j3", int.Parse (adad));
 				} else if (counter == 3) {
-					__code ("__b_kheybar", int.Parse (temp));
+					__code ("__b_kheybar", int.Parse (adad));
 				} else if (counter == 4) {
-					__code ("__b_narenjakandaz", int.Parse (temp));
+					__code ("__b_narenjakandaz", int.Parse (adad));
 				} else if (counter == 5) {
-					__code ("__b_mp5", int.Parse (temp));
+					__code ("__b_mp5", int.Parse (adad));
 				} else if (counter == 6) {
-					__code ("moj3", int.Parse (temp));
+					__code ("moj3", int.Parse (adad));
 				} else if (counter == 7) {
-					__code ("moj4", int.Parse (temp));
+					__code ("moj4", int.Parse (adad));
 				}
 
 				counter++;
-				temp = "";
+				adad = "";
 			}
 
 		}

@@ -72,19 +72,19 @@ public class Sabt_Nazar : MonoBehaviour
         // below fails or the page is closed.
         __code("hami", 110);
 
-        AndroidJavaClass up = new AndroidJavaClass("android.content.Intent");
-        AndroidJavaObject t = new AndroidJavaObject("android.content.Intent");
-        AndroidJavaClass tt = new AndroidJavaClass("android.net.Uri");
+        AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+        AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
+        AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
 
         // Builds an Android Intent with the edit action, a store link and a target package, and
         // starts it from Unity's current activity. This only works on Android.
-        t.Call<AndroidJavaObject>("setAction", up.GetStatic<string>("ACTION_EDIT"));
-        t.Call<AndroidJavaObject>("setData", tt.CallStatic<AndroidJavaObject>("parse", "bazaar://details?id=ir.Prirelia.SarbazaneGomnam"));
-        t.Call<AndroidJavaObject>("setPackage", "com.farsitel.bazaar");
+        intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_EDIT"));
+        intentObject.Call<AndroidJavaObject>("setData", uriClass.CallStatic<AndroidJavaObject>("parse", "bazaar://details?id=ir.Prirelia.SarbazaneGomnam"));
+        intentObject.Call<AndroidJavaObject>("setPackage", "com.farsitel.bazaar");
 
         AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-        currentActivity.Call("startActivity", t);
+        currentActivity.Call("startActivity", intentObject);
     }
 }

@@ -94,15 +94,13 @@ public class Select_Map_2 : MonoBehaviour
         }
     }
 
-    public void taaed(int temp_int) {
+    public void taaed(int gheymat_map) {
 
-        temp_int = int.Parse(code_decode.GetComponent<decode_16>().decode("6905782641387167333", false));
+        gheymat_map = int.Parse(code_decode.GetComponent<decode_16>().decode("6905782641387167333", false));
 
-        if (__decode("__GH") >= temp_int)
+        if (__decode("__GH") >= gheymat_map)
         {
-            int b = __decode("__GH");
-            b -= temp_int;
-            __code("__GH", b);
+            __code("__GH", __decode("__GH") - gheymat_map);
             __code("__map2", 110);
             o_s.open("Main_2");
         }

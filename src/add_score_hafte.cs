@@ -83,9 +83,9 @@ public class add_score_hafte : MonoBehaviour {
 
     }
 
-	public void sabt_score_hafte(int p,int s){
+	public void sabt_score_hafte(int passs,int add_score){
 
-        StartCoroutine(www_add_score_hafte(p,s));
+        StartCoroutine(www_add_score_hafte(passs,add_score));
 	}
 
    IEnumerator www_add_score_hafte(int passs,int add_score){

@@ -51,9 +51,9 @@ public class check_online : MonoBehaviour {
 		StartCoroutine (delay_check (0));
 	}
 
-	IEnumerator delay_check(int t)
+	IEnumerator delay_check(int zaman_entezar)
 	{
-		yield return new WaitForSeconds(t);
+		yield return new WaitForSeconds(zaman_entezar);
 		if (PlayerPrefs.HasKey ("player_id")) {
 			WWWForm form = new WWWForm();         
 			form.AddField("id", __decode("player_id"));

@@ -102,7 +102,7 @@ public class get_best_score : MonoBehaviour {
 	void print_all_score()
 	{
 		clear_info();
-		string t = "name";
+		string halat = "name";
 		PersianMaker PM = new PersianMaker();
 		int i = 0;
 		int k = 0;
@@ -110,11 +110,11 @@ public class get_best_score : MonoBehaviour {
 		{
 			if(www.text[i] == '_')
 			{
-				t = "score" ;
+				halat = "score" ;
 			}
 			else if(www.text[i] == '-')
 			{
-				t = "name";
+				halat = "name";
 				name_player[k].text = PM.ToPersian(name_player[k].text);
 				score_player[k].text = PM.ToPersian(score_player[k].text);
 				
@@ -122,7 +122,7 @@ public class get_best_score : MonoBehaviour {
 				score_player[k].text = score_player[k].text.Replace("\n","");
 				k++;
 			}
-			else if(t == "name")
+			else if(halat == "name")
 			{
 				// A name containing a Latin letter switches to the English font. Here the else
 				// branch does not switch back, unlike the weekly list.
@@ -136,7 +136,7 @@ public class get_best_score : MonoBehaviour {
 					name_player[k].text += www.text[i];
 				}
 			}
-			else if(t == "score")
+			else if(halat == "score")
 			{
 				score_player[k].text += www.text[i];
 			}
@@ -157,7 +157,7 @@ public class get_best_score : MonoBehaviour {
 	{
 		
 		clear_info_hafte();
-		string t = "name";
+		string halat = "name";
 		PersianMaker PM = new PersianMaker();
 		int i = 0;
 		int k = 0;
@@ -165,11 +165,11 @@ public class get_best_score : MonoBehaviour {
 		{
 			if(www_hafte.text[i] == '_')
 			{
-				t = "score" ;
+				halat = "score" ;
 			}
 			else if(www_hafte.text[i] == '-')
 			{
-				t = "name";
+				halat = "name";
 				name_player_hafte[k].text = PM.ToPersian(name_player_hafte[k].text);
 				score_player_hafte[k].text = PM.ToPersian(score_player_hafte[k].text);
 				
@@ -177,7 +177,7 @@ public class get_best_score : MonoBehaviour {
 				score_player_hafte[k].text = score_player_hafte[k].text.Replace("\n","");
 				k++;
 			}
-			else if(t == "name")
+			else if(halat == "name")
 			{
 				if(char.ToLower(www_hafte.text[i]) >= 'a' && char.ToLower(www_hafte.text[i]) <= 'z' )
 				{
@@ -190,7 +190,7 @@ public class get_best_score : MonoBehaviour {
 					name_player_hafte[k].text += www_hafte.text[i];
 				}
 			}
-			else if(t == "score")
+			else if(halat == "score")
 			{
 				score_player_hafte[k].text += www_hafte.text[i];
 			}

@@ -12,7 +12,7 @@ public class get_update : MonoBehaviour
     
     void Start()
     {
-        StartCoroutine(get_coin());
+        StartCoroutine(get_version());
         pnl_get_update.gameObject.SetActive(false);
     }
 
@@ -21,7 +21,7 @@ public class get_update : MonoBehaviour
         Application.OpenURL(s_open_url);
     } 
 
-    IEnumerator get_coin()
+    IEnumerator get_version()
     {
         WWWForm f = new WWWForm();
         f.AddField("u", 101);

@@ -36,45 +36,45 @@ public class open_scene : MonoBehaviour {
     }
 
     public void open_clear(string temp_scene) {
-        string _endd = PlayerPrefs.GetString("end_set_q");
-        int _l = PlayerPrefs.GetInt("level_q");
-        float min = PlayerPrefs.GetFloat("min_frem");
+        string end_set_q = PlayerPrefs.GetString("end_set_q");
+        int level_q = PlayerPrefs.GetInt("level_q");
+        float min_frem = PlayerPrefs.GetFloat("min_frem");
 
         PlayerPrefs.DeleteAll();
 
-        PlayerPrefs.SetString("end_set_q", _endd);
-        PlayerPrefs.SetInt("level_q", _l);
-        PlayerPrefs.SetFloat("min_frem", min);
+        PlayerPrefs.SetString("end_set_q", end_set_q);
+        PlayerPrefs.SetInt("level_q", level_q);
+        PlayerPrefs.SetFloat("min_frem", min_frem);
 
         target_scene = temp_scene;
         StartCoroutine(delay("Loading"));
     }
 
-    public void active_panel(GameObject _temp) {
-        StartCoroutine(delay_active(_temp));
+    public void active_panel(GameObject panel) {
+        StartCoroutine(delay_active(panel));
     }
 
-    IEnumerator delay_active(GameObject temp) {
+    IEnumerator delay_active(GameObject panel) {
         if (Time.timeScale == 1f) {
             yield return new WaitForSeconds(0.1f);
         } else {
             yield return new WaitForSeconds(0f);
         }
-        temp.gameObject.SetActive(true);
+        panel.gameObject.SetActive(true);
     }
 
-    public void de_active_panel(GameObject _temp) {
-        StartCoroutine(de_delay_active(_temp));
+    public void de_active_panel(GameObject panel) {
+        StartCoroutine(de_delay_active(panel));
     }
 
-    IEnumerator de_delay_active(GameObject temp) {
+    IEnumerator de_delay_active(GameObject panel) {
         if (Time.timeScale == 1f) {
             yield return new WaitForSeconds(0.1f);
         }
         else {
             yield return new WaitForSeconds(0f);
         }
-        temp.gameObject.SetActive(false);
+        panel.gameObject.SetActive(false);
     }
 
     public void open(string temp_scene)
@@ -84,10 +84,10 @@ public class open_scene : MonoBehaviour {
         StartCoroutine(delay("Loading"));
     }
 
-    IEnumerator delay(string temp) {
+    IEnumerator delay(string esm_scene) {
         shoro_loading();
         yield return new WaitForSeconds(2);
-        StartCoroutine(LoadALevel(temp));
+        StartCoroutine(LoadALevel(esm_scene));
     }
 
     //======================

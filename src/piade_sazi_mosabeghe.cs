@@ -111,15 +111,15 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
         "","Farvardin", "Ordibehesht", "Khordad", "Tir", "Mordad", "Shahrivar", "Mehr", "Aban", "Azar", "Dey",  "Bahman",  "Esfand"
     };
 
-    private string gregorian_to_jalali(string temp_string) {
+    private string gregorian_to_jalali(string tarikh) {
         long gy;
         long gm;
         long gd;
 
-        gy = int.Parse(temp_string[0].ToString() + temp_string[1].ToString() + temp_string[2].ToString() + temp_string[3].ToString());
-        gm = int.Parse(temp_string[5].ToString() + temp_string[6].ToString()); 
+        gy = int.Parse(tarikh[0].ToString() + tarikh[1].ToString() + tarikh[2].ToString() + tarikh[3].ToString());
+        gm = int.Parse(tarikh[5].ToString() + tarikh[6].ToString()); 
 
-        gd = int.Parse(temp_string[8].ToString() + temp_string[9].ToString());
+        gd = int.Parse(tarikh[8].ToString() + tarikh[9].ToString());
 
         return gregorian_to_jalali(gy, gm, gd);
     }
@@ -183,10 +183,10 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
     }
 
     private void clear_info() {
-        for (int a = 0; name_player.Length > a; a++) {
-            name_player[a].font = font_prs;
-            name_player[a].text = "";
-            score_player[a].text = "";
+        for (int i = 0; name_player.Length > i; i++) {
+            name_player[i].font = font_prs;
+            name_player[i].text = "";
+            score_player[i].text = "";
         }
     }
 
@@ -203,7 +203,7 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
 
             PersianMaker PM = new PersianMaker();
 
-            int b = 0;
+            int radif = 0;
             for (int i = 0; i < www.text.Length; i++) {
 
                 if (www.text[i] == '_') {
@@ -211,25 +211,25 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
                 }
                 else if (www.text[i] == '-') {
                     tenha = "name";
-                    name_player[b].text = PM.ToPersian(name_player[b].text);
-                    score_player[b].text = PM.ToPersian(score_player[b].text);
+                    name_player[radif].text = PM.ToPersian(name_player[radif].text);
+                    score_player[radif].text = PM.ToPersian(score_player[radif].text);
 
-                    name_player[b].text = name_player[b].text.Replace("\n", "");
-                    score_player[b].text = score_player[b].text.Replace("\n", "");
-                    b++;
+                    name_player[radif].text = name_player[radif].text.Replace("\n", "");
+                    score_player[radif].text = score_player[radif].text.Replace("\n", "");
+                    radif++;
                 }
                 else if (tenha == "name") {
                     if (char.ToLower(www.text[i]) >= 'a' && char.ToLower(www.text[i]) <= 'z') {
-                        name_player[b].font = font_eng;
-                        name_player[b].text +=(www.text[i].ToString());
+                        name_player[radif].font = font_eng;
+                        name_player[radif].text +=(www.text[i].ToString());
                     }
                     else {
-                        name_player[b].font = font_prs;
-                        name_player[b].text += www.text[i].ToString();
+                        name_player[radif].font = font_prs;
+                        name_player[radif].text += www.text[i].ToString();
                     }
                 }
                 else if (tenha == "score") {
-                    score_player[b].text +=(www.text[i].ToString());
+                    score_player[radif].text +=(www.text[i].ToString());
                 }
             }
         }
@@ -292,11 +292,11 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
             StartCoroutine(www_get_score(int.Parse(shomare_mosabeghe)));
 
             int maah = int.Parse(zaman_payan.Substring(0, 4)) * 12 + int.Parse(zaman_payan[5].ToString() + zaman_payan[6].ToString());
-            int saal = int.Parse(zaman_payan[8].ToString() + zaman_payan[9].ToString());
+            int rooz = int.Parse(zaman_payan[8].ToString() + zaman_payan[9].ToString());
 
 
             int maah2 = int.Parse(zaman_alan.Substring(0, 4)) * 12 + int.Parse(zaman_alan[5].ToString() + zaman_alan[6].ToString());
-            int saal2 = int.Parse(zaman_alan[8].ToString() + zaman_alan[9].ToString());
+            int rooz2 = int.Parse(zaman_alan[8].ToString() + zaman_alan[9].ToString());
 
             if (maah2 > maah) {
                 panel_etmam_mosabeghe.gameObject.SetActive(true);
@@ -304,7 +304,7 @@ public class piade_sazi_mosabeghe : MonoBehaviour {
             }
             else {
                 if (maah2 == maah) {
-                    if (saal2 > saal) {
+                    if (rooz2 > rooz) {
                         panel_etmam_mosabeghe.gameObject.SetActive(true);
                         panel_sabt_mosabeghe.gameObject.SetActive(false);
                     }

@@ -83,26 +83,26 @@ public class pouse_menu : MonoBehaviour
 		StartCoroutine (delay ());
 	}
 
-	public void reduce_time_scale (float temp_int)
+	public void reduce_time_scale (float takhir)
 	{
-		StartCoroutine (delay_reduce_time_scal (temp_int));
+		StartCoroutine (delay_reduce_time_scal (takhir));
 	}
 
-	IEnumerator delay_reduce_time_scal (float k)
+	IEnumerator delay_reduce_time_scal (float takhir)
 	{
-		yield return new WaitForSeconds (k);
+		yield return new WaitForSeconds (takhir);
 		Time.timeScale = 0.0001f;
 
 	}
 
-	public void add_time_scale (float temp_int)
+	public void add_time_scale (float takhir)
 	{
-		StartCoroutine (delay_add_time_scal (temp_int));
+		StartCoroutine (delay_add_time_scal (takhir));
 	}
 
-	IEnumerator delay_add_time_scal (float k)
+	IEnumerator delay_add_time_scal (float takhir)
 	{
-		yield return new WaitForSeconds (k);
+		yield return new WaitForSeconds (takhir);
 		Time.timeScale = 1f;
 
 	}
@@ -137,10 +137,7 @@ public class pouse_menu : MonoBehaviour
 		}
 
 
-		int temp_int = (shojaat_moj_posht_sar_ham);
-		int temp_int_2 = __decode ("shojaat_m");
-		temp_int_2 = temp_int_2 + temp_int;
-		__code ("shojaat_m", temp_int_2);
+		__code ("shojaat_m", __decode ("shojaat_m") + shojaat_moj_posht_sar_ham);
 
 		ash.sabt_score_hafte (1024, shojaat_moj_posht_sar_ham);
 

@@ -182,7 +182,7 @@ public class sabte_name : MonoBehaviour
         form.AddField("e", "test_email");
         if (PlayerPrefs.HasKey("player_name"))
         {
-            string txt_name__ = PlayerPrefs.GetString("player_name") as string;
+            string txt_name__ = PlayerPrefs.GetString("player_name");
             txt_name__ = txt_name__.Replace("_", "");
             txt_name__ = txt_name__.Replace("-", "");
             form.AddField("n", txt_name__);
@@ -360,19 +360,19 @@ public class sabte_name : MonoBehaviour
 
                 string rotbee_shomarande = "";
                 string id_keshidan = "";
-                string t = "rotbe";
+                string bakhsh = "rotbe";
                 for (int i = 0; i < www.text.Length; i++)
                 {
-                    if (t == "id")
+                    if (bakhsh == "id")
                     {
                         id_keshidan += www.text[i];
                     }
-                    if (t == "rotbe")
+                    if (bakhsh == "rotbe")
                     {
 
                         if (www.text[i] == '_')
                         {
-                            t = "id";
+                            bakhsh = "id";
                         }
                         else
                         {
@@ -550,7 +550,7 @@ public class sabte_name : MonoBehaviour
 
         if (PlayerPrefs.HasKey("player_name"))
         {
-            string txt_name__ = PlayerPrefs.GetString("player_name") as string;
+            string txt_name__ = PlayerPrefs.GetString("player_name");
             txt_name__ = txt_name__.Replace("_", "");
             txt_name__ = txt_name__.Replace("-", "");
             form.AddField("n", txt_name__);
@@ -612,20 +612,20 @@ public class sabte_name : MonoBehaviour
 
                 string rotbee_shomarande = "";
                 string id_keshidan = "";
-                string t = "rotbe";
+                string bakhsh = "rotbe";
                 print(www.text);
                 for (int i = 0; i < www.text.Length; i++)
                 {
-                    if (t == "id")
+                    if (bakhsh == "id")
                     {
                         id_keshidan += www.text[i];
                     }
-                    if (t == "rotbe")
+                    if (bakhsh == "rotbe")
                     {
 
                         if (www.text[i] == '_')
                         {
-                            t = "id";
+                            bakhsh = "id";
                         }
                         else
                         {
@@ -654,7 +654,7 @@ public class sabte_name : MonoBehaviour
         form.AddField("e", "test_email");
         if (PlayerPrefs.HasKey("player_name"))
         {
-            string txt_name__ = PlayerPrefs.GetString("player_name") as string;
+            string txt_name__ = PlayerPrefs.GetString("player_name");
             txt_name__ = txt_name__.Replace("_", "");
             txt_name__ = txt_name__.Replace("-", "");
             form.AddField("n", txt_name__);
@@ -876,19 +876,19 @@ public class sabte_name : MonoBehaviour
 
                 string rotbee_shomarande = "";
                 string id_keshidan = "";
-                string t = "rotbe";
+                string bakhsh = "rotbe";
                 for (int i = 0; i < www.text.Length; i++)
                 {
-                    if (t == "id")
+                    if (bakhsh == "id")
                     {
                         id_keshidan += www.text[i];
                     }
-                    if (t == "rotbe")
+                    if (bakhsh == "rotbe")
                     {
 
                         if (www.text[i] == '_')
                         {
-                            t = "id";
+                            bakhsh = "id";
                         }
                         else
                         {

@@ -76,37 +76,37 @@ public class set_shojaat_by_moj : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Sums a per-wave score into temp_sh_total and the achievement bonuses into temp_3. Whether
-	/// "action" equals 1 decides which of the two is written to __SH.
+	/// Sums a per-wave score into temp_sh_total and the achievement bonuses into jam_dastavard.
+	/// Whether "action" equals 1 decides which of the two is written to __SH.
 	/// </summary>
 	public void action () {
 		
-		int i = __decode ("moj");
+		int moj = __decode ("moj");
 		int  temp_sh_total =0;
 		int  temp_moj_total = 0 ;
 		
 		
 		
 		// If "moj" is missing or invalid, __decode returns 0 and the loop does not run.
-		for (int kk = 1; kk <=i; kk++) {
+		for (int kk = 1; kk <=moj; kk++) {
 			
 			
 			
 			// Every term with a whole-number divisor uses integer division. Example for kk=1:
-			// (21)/5=4, (21)/100=0, (21)/50=0 and 2*(21/10)=4. That gives m_1 = 2·sin(17.5) +
-			// 4·sin(4) + 8. Only the 1.2f term is a float division.
-			float    m_1 = 2*Mathf.Sin(((kk+20)/(1.2f)))+3*Mathf.Sin((((kk+20)/5)))+Mathf.Sin((((kk+20)/(100))))+Mathf.Sin((((kk+20)/(50))))+Mathf.Sin((((kk+20)/5)))+  2*((kk+20)/10)+ (4f);
+			// (21)/5=4, (21)/100=0, (21)/50=0 and 2*(21/10)=4. That gives tedad_doshman =
+			// 2·sin(17.5) + 4·sin(4) + 8. Only the 1.2f term is a float division.
+			float    tedad_doshman = 2*Mathf.Sin(((kk+20)/(1.2f)))+3*Mathf.Sin((((kk+20)/5)))+Mathf.Sin((((kk+20)/(100))))+Mathf.Sin((((kk+20)/(50))))+Mathf.Sin((((kk+20)/5)))+  2*((kk+20)/10)+ (4f);
 			
 			
 			// In C#, integer division truncates toward zero. For kk=1, (kk-10)/5 = -9/5 = -1 and
-			// 5*(kk-10)/50 = -45/50 = 0, so m_2 can be negative for small waves.
-			float    m_2 = 2*Mathf.Sin(((kk-10)/(1.2f)))+3*Mathf.Sin((((kk-10)/5)))+Mathf.Sin((((kk-10)/(100))))+Mathf.Sin((((kk-10)/(50))))+Mathf.Sin((((kk-10)/5)))+ 5*(kk-10)/50 ;
+			// 5*(kk-10)/50 = -45/50 = 0, so tedad_tank can be negative for small waves.
+			float    tedad_tank = 2*Mathf.Sin(((kk-10)/(1.2f)))+3*Mathf.Sin((((kk-10)/5)))+Mathf.Sin((((kk-10)/(100))))+Mathf.Sin((((kk-10)/(50))))+Mathf.Sin((((kk-10)/5)))+ 5*(kk-10)/50 ;
 			
 			
 			
-			// Each term below uses FloorToInt of m_1 and m_2. Changing how they are rounded
-			// changes every saved total.
-			temp_moj_total += Mathf.FloorToInt(m_1);
+			// Each term below uses FloorToInt of tedad_doshman and tedad_tank. Changing how they are
+			// rounded changes every saved total.
+			temp_moj_total += Mathf.FloorToInt(tedad_doshman);
 			
 			
 			// When __DO decodes to 1, every per-wave term counts double.
@@ -114,24 +114,24 @@ public class set_shojaat_by_moj : MonoBehaviour {
 				
 				
 				//kill_body
-				temp_sh_total += 4*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total += 4*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				//----kill_shot 
 				
-				temp_sh_total +=2*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total +=2*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				// Die by rocket 
-				temp_sh_total +=4*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_2);
+				temp_sh_total +=4*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_tank);
 				
 				
 				
 				// Die by troop
-				temp_sh_total +=kk*2*Mathf.FloorToInt(m_1);
+				temp_sh_total +=kk*2*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				
 				// headshot
-				temp_sh_total +=4*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total +=4*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				
@@ -141,24 +141,24 @@ public class set_shojaat_by_moj : MonoBehaviour {
 				
 				
 				//kill_body
-				temp_sh_total += 2*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total += 2*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				//----kill_shot 
 				
-				temp_sh_total +=Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total +=Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				// Die by rocket 
-				temp_sh_total +=2*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_2);
+				temp_sh_total +=2*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_tank);
 				
 				
 				
 				// Die by troop
-				temp_sh_total +=kk*Mathf.FloorToInt(m_1);
+				temp_sh_total +=kk*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				
 				// headshot
-				temp_sh_total +=2*Mathf.FloorToInt(m_1)*Mathf.FloorToInt(m_1);
+				temp_sh_total +=2*Mathf.FloorToInt(tedad_doshman)*Mathf.FloorToInt(tedad_doshman);
 				
 				
 				
@@ -168,16 +168,16 @@ public class set_shojaat_by_moj : MonoBehaviour {
 			
 				
 		}
-		// Adds waves × total floored m_1, also doubled when __DO decodes to 1. All of these sums
-		// are plain int arithmetic, with no overflow check.
+		// Adds waves × total floored tedad_doshman, also doubled when __DO decodes to 1. All of these
+		// sums are plain int arithmetic, with no overflow check.
 		if (__decode ("__DO")==1){
 			
-			temp_sh_total +=2*i*temp_moj_total;
+			temp_sh_total +=2*moj*temp_moj_total;
 			
 			
 		}else{
 			
-			temp_sh_total +=i*temp_moj_total;
+			temp_sh_total +=moj*temp_moj_total;
 			
 		}
 		
@@ -188,20 +188,20 @@ public class set_shojaat_by_moj : MonoBehaviour {
 		
 		
 		// Bonus points from achievements: each "_dN" flag equal to 1 adds its dst field.
-		int temp_3=0;
+		int jam_dastavard=0;
 		
 		
 		if (PlayerPrefs.GetInt ("_d1")==1){
 			
 			
-			temp_3 +=  dst.sh_1_baz_kardan_map_jadid; 
+			jam_dastavard +=  dst.sh_1_baz_kardan_map_jadid; 
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d2")==1){
 			
 			
-			temp_3 +=    dst.sh_2_hemayat_az_ma; 
+			jam_dastavard +=    dst.sh_2_hemayat_az_ma; 
 			
 			
 		}
@@ -209,7 +209,7 @@ public class set_shojaat_by_moj : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("_d3")==1){
 			
 			
-			temp_3 +=    dst.sh_3_avalin_pardakht;
+			jam_dastavard +=    dst.sh_3_avalin_pardakht;
 			
 			
 		}
@@ -217,315 +217,315 @@ public class set_shojaat_by_moj : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("_d4")==1){
 			
 			
-			temp_3 += dst.sh_4_etmam_moj_1;
+			jam_dastavard += dst.sh_4_etmam_moj_1;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d5")==1){
 			
 			
-			temp_3 += dst.sh_5_etmam_moj_5;
+			jam_dastavard += dst.sh_5_etmam_moj_5;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d6")==1){
 			
 			
-			temp_3 +=    dst.sh_6_etmam_moj_10;
+			jam_dastavard +=    dst.sh_6_etmam_moj_10;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d7")==1){
 			
 			
-			temp_3 +=    dst.sh_7_etmam_moj_20;
+			jam_dastavard +=    dst.sh_7_etmam_moj_20;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d8")==1){
 			
 			
-			temp_3 += dst.sh_8_etmam_moj_50;
+			jam_dastavard += dst.sh_8_etmam_moj_50;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d9")==1){
 			
 			
-			temp_3 +=    dst.sh_9_etmam_moj_100;
+			jam_dastavard +=    dst.sh_9_etmam_moj_100;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d10")==1){
 			
 			
-			temp_3 += dst.sh_10_etmam_moj_200;
+			jam_dastavard += dst.sh_10_etmam_moj_200;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d11")==1){
 			
 			
-			temp_3 +=    dst.sh_11_etmam_moj_300;
+			jam_dastavard +=    dst.sh_11_etmam_moj_300;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d12")==1){
 			
 			
-			temp_3 +=    dst.sh_12_etmam_moj_400;
+			jam_dastavard +=    dst.sh_12_etmam_moj_400;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d13")==1){
 			
 			
-			temp_3 +=    dst.sh_13_etmam_moj_500;
+			jam_dastavard +=    dst.sh_13_etmam_moj_500;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d14")==1){
 			
 			
-			temp_3 +=    dst.sh_14_koshtan_10;
+			jam_dastavard +=    dst.sh_14_koshtan_10;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d15")==1){
 			
 			
-			temp_3 += dst.sh_15_koshtan_100;
+			jam_dastavard += dst.sh_15_koshtan_100;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d16")==1){
 			
 			
-			temp_3 +=    dst.sh_16_koshtan_500;
+			jam_dastavard +=    dst.sh_16_koshtan_500;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d17")==1){
 			
 			
-			temp_3 += dst.sh_17_koshtan_1000;
+			jam_dastavard += dst.sh_17_koshtan_1000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d18")==1){
 			
 			
-			temp_3 +=    dst.sh_18_koshtan_2000;
+			jam_dastavard +=    dst.sh_18_koshtan_2000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d19")==1){
 			
 			
-			temp_3 += dst.sh_19_koshtan_5000;
+			jam_dastavard += dst.sh_19_koshtan_5000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d20")==1){
 			
 			
-			temp_3 += dst.sh_20_koshtan_10000;
+			jam_dastavard += dst.sh_20_koshtan_10000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d21")==1){
 			
 			
-			temp_3 +=    dst.sh_21_tank_doshman_1;
+			jam_dastavard +=    dst.sh_21_tank_doshman_1;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d22")==1){
 			
 			
-			temp_3 +=   dst.sh_22_tank_doshman_5;
+			jam_dastavard +=   dst.sh_22_tank_doshman_5;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d23")==1){
 			
 			
-			temp_3 +=    dst.sh_23_tank_doshman_10;
+			jam_dastavard +=    dst.sh_23_tank_doshman_10;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d24")==1){
 			
 			
-			temp_3 +=    dst.sh_24_tank_doshman_50;
+			jam_dastavard +=    dst.sh_24_tank_doshman_50;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d25")==1){
 			
 			
-			temp_3 +=    dst.sh_25_tank_doshman_100;
+			jam_dastavard +=    dst.sh_25_tank_doshman_100;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d26")==1){
 			
 			
-			temp_3 +=    dst.sh_26_tank_doshman_500;
+			jam_dastavard +=    dst.sh_26_tank_doshman_500;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d27")==1){
 			
 			
-			temp_3 +=    dst.sh_27_tank_doshman_1000;
+			jam_dastavard +=    dst.sh_27_tank_doshman_1000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d28")==1){
 			
 			
-			temp_3 +=    dst.sh_28_tank_doshman_5000;
+			jam_dastavard +=    dst.sh_28_tank_doshman_5000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d29")==1){
 			
 			
-			temp_3 += dst.sh_29_head_shoot_100;
+			jam_dastavard += dst.sh_29_head_shoot_100;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d30")==1){
 			
 			
-			temp_3 +=    dst.sh_30_head_shoot_200;
+			jam_dastavard +=    dst.sh_30_head_shoot_200;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d31")==1){
 			
 			
-			temp_3 +=    dst.sh_31_head_shoot_500;
+			jam_dastavard +=    dst.sh_31_head_shoot_500;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d32")==1){
 			
 			
-			temp_3 +=    dst.sh_32_head_shoot_1000;
+			jam_dastavard +=    dst.sh_32_head_shoot_1000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d33")==1){
 			
 			
-			temp_3 +=    dst.sh_33_moj_posht_sar_ham_5;
+			jam_dastavard +=    dst.sh_33_moj_posht_sar_ham_5;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d34")==1){
 			
 			
-			temp_3 +=    dst.sh_34_moj_posht_sar_ham_10;
+			jam_dastavard +=    dst.sh_34_moj_posht_sar_ham_10;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d35")==1){
 			
 			
-			temp_3 +=    dst.sh_35_moj_posht_sar_ham_20;
+			jam_dastavard +=    dst.sh_35_moj_posht_sar_ham_20;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d36")==1){
 			
 			
-			temp_3 +=    dst.sh_36_moj_posht_sar_ham_30;
+			jam_dastavard +=    dst.sh_36_moj_posht_sar_ham_30;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d37")==1){
 			
 			
-			temp_3 +=    dst.sh_37_moj_posht_sar_ham_40;
+			jam_dastavard +=    dst.sh_37_moj_posht_sar_ham_40;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d38")==1){
 			
 			
-			temp_3 +=   dst.sh_38_moj_posht_sar_ham_50;
+			jam_dastavard +=   dst.sh_38_moj_posht_sar_ham_50;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d39")==1){
 			
 			
-			temp_3 +=    dst.sh_39_moj_posht_sar_ham_100;
+			jam_dastavard +=    dst.sh_39_moj_posht_sar_ham_100;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d40")==1){
 			
 			
-			temp_3 +=    dst.sh_40_ghanimat_10000;
+			jam_dastavard +=    dst.sh_40_ghanimat_10000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d41")==1){
 			
 			
-			temp_3 += dst.sh_41_ghanimat_100000;
+			jam_dastavard += dst.sh_41_ghanimat_100000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d42")==1){
 			
 			
-			temp_3 +=    dst.sh_42_ghanimat_200000;
+			jam_dastavard +=    dst.sh_42_ghanimat_200000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d43")==1){
 			
-			temp_3 +=   dst.sh_43_ghanimat_500000;
+			jam_dastavard +=   dst.sh_43_ghanimat_500000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d44")==1){
 			
 			
-			temp_3 +=    dst.sh_44_ghanimat_1000000;
+			jam_dastavard +=    dst.sh_44_ghanimat_1000000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d45")==1){
 			
 			
-			temp_3 +=    dst.sh_45_shojaat_10000;
+			jam_dastavard +=    dst.sh_45_shojaat_10000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d46")==1){
 			
 			
-			temp_3 +=   dst.sh_46_shojaat_100000;
+			jam_dastavard +=   dst.sh_46_shojaat_100000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d47")==1){
 			
 			
-			temp_3 +=    dst.sh_47_shojaat_200000;
+			jam_dastavard +=    dst.sh_47_shojaat_200000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d48")==1){
 			
 			
-			temp_3 +=    dst.sh_48_shojaat_500000;
+			jam_dastavard +=    dst.sh_48_shojaat_500000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d49")==1){
 			
 			
-			temp_3 +=    dst.sh_49_shojaat_1000000;
+			jam_dastavard +=    dst.sh_49_shojaat_1000000;
 		}
 		
 		if (PlayerPrefs.GetInt ("_d50")==1){
 			
 			
-			temp_3 +=   dst.sh_50_shojaat_10000000;
+			jam_dastavard +=   dst.sh_50_shojaat_10000000;
 			
 		}
 		
 		if (PlayerPrefs.GetInt ("_d51")==1){
 			
 			
-			temp_3 +=   dst.sh_51_shojaat_tamam;
+			jam_dastavard +=   dst.sh_51_shojaat_tamam;
 		}
 		
 		
@@ -535,16 +535,14 @@ public class set_shojaat_by_moj : MonoBehaviour {
 			
 			// In this path only the achievement bonuses are added to the current score, and the
 			// per-wave total is not used.
-			int sh = __decode("__SH");
-			sh +=temp_3;
-			__code ("__SH" , sh);
+			__code ("__SH" , __decode("__SH") + jam_dastavard);
 			
 			
 		}else {
 			
 			
 			// In this path the achievement bonuses count toward the highest score allowed.
-			temp_sh_total +=temp_3; 
+			temp_sh_total +=jam_dastavard; 
 			
 			// Caps loot at 1000000 in both the save and manager.ghanimat.
 			if (__decode ("__GH") > 1000000){

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class show_hide_image_revyat : MonoBehaviour
 {
-    Image sr;
+    Image image_revyat;
     public float time_start_lerp;
     public float time_end_lerp;
 
@@ -16,11 +16,11 @@ public class show_hide_image_revyat : MonoBehaviour
     void Start()
 
     {
-        sr = gameObject.GetComponent<Image>();
+        image_revyat = gameObject.GetComponent<Image>();
 
         Color temp_Color=Color.white;
         temp_Color.a = 0;
-        sr.color = temp_Color;
+        image_revyat.color = temp_Color;
         del_time_shoro = Time.time;
         StartCoroutine(delay_start());
     }
@@ -36,12 +36,12 @@ public class show_hide_image_revyat : MonoBehaviour
 
         {
             temp_Color.a = temp_Color.a + 0.01f;
-            sr.color = temp_Color;
+            image_revyat.color = temp_Color;
             yield return new WaitForSeconds(time_on / 100);
         }
         temp_Color = Color.white;
         temp_Color.a = 1f;
-        sr.color = temp_Color;
+        image_revyat.color = temp_Color;
         StartCoroutine(delay_end());
     }
 
@@ -55,12 +55,12 @@ public class show_hide_image_revyat : MonoBehaviour
 
         {
             temp_Color.a = temp_Color.a - 0.01f;
-            sr.color = temp_Color;
+            image_revyat.color = temp_Color;
             yield return new WaitForSeconds(time_off / 100);
         }
         temp_Color = Color.white;
         temp_Color.a = 0;
-        sr.color = temp_Color;
+        image_revyat.color = temp_Color;
         gameObject.SetActive(false);
     }
 }

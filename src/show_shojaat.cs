@@ -27,22 +27,22 @@ for (int _j=1 ; _j<=_moj ; _j++){
 
 // Several divisors here are ints, so (_j+20)/5, /100, /50 and /10 truncate before Sin; for _j=1,
 // 21/10 is 2, not 2.1.
-float s1= 2*Mathf.Sin((_j+20)/1.2f) + 3*Mathf.Sin((_j+20)/5)+Mathf.Sin((_j+20)/100)+Mathf.Sin((_j+20)/50)+Mathf.Sin((_j+20)/5) + 2* ((_j+20)/10)+4 ;
+float _tedad_doshman= 2*Mathf.Sin((_j+20)/1.2f) + 3*Mathf.Sin((_j+20)/5)+Mathf.Sin((_j+20)/100)+Mathf.Sin((_j+20)/50)+Mathf.Sin((_j+20)/5) + 2* ((_j+20)/10)+4 ;
 
-float s1_0_1= 2*Mathf.Sin((_j-10)/1.2f) + 3*Mathf.Sin((_j-10)/5)+Mathf.Sin((_j-10)/100)+Mathf.Sin((_j-10)/50)+Mathf.Sin((_j-10)/5) + 5* (_j-10)/50;
+float _tedad_tank= 2*Mathf.Sin((_j-10)/1.2f) + 3*Mathf.Sin((_j-10)/5)+Mathf.Sin((_j-10)/100)+Mathf.Sin((_j-10)/50)+Mathf.Sin((_j-10)/5) + 5* (_j-10)/50;
 
 
-_count_ajal+= Mathf.FloorToInt(s1);
+_count_ajal+= Mathf.FloorToInt(_tedad_doshman);
 
-_tedad_shot += 2* Mathf.FloorToInt(s1) *Mathf.FloorToInt(s1);
+_tedad_shot += 2* Mathf.FloorToInt(_tedad_doshman) *Mathf.FloorToInt(_tedad_doshman);
 
-_tedad_shot += Mathf.FloorToInt(s1) * Mathf.FloorToInt(s1);
+_tedad_shot += Mathf.FloorToInt(_tedad_doshman) * Mathf.FloorToInt(_tedad_doshman);
 
-_tedad_shot += 2* Mathf.FloorToInt(s1) * Mathf.FloorToInt(s1_0_1);
+_tedad_shot += 2* Mathf.FloorToInt(_tedad_doshman) * Mathf.FloorToInt(_tedad_tank);
 
-_tedad_shot += _j * Mathf.FloorToInt(s1);
+_tedad_shot += _j * Mathf.FloorToInt(_tedad_doshman);
 
-_tedad_shot +=  2* Mathf.FloorToInt(s1) * Mathf.FloorToInt(s1);
+_tedad_shot +=  2* Mathf.FloorToInt(_tedad_doshman) * Mathf.FloorToInt(_tedad_doshman);
 
 
 }
