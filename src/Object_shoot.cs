@@ -27,19 +27,19 @@ public class Object_shoot : MonoBehaviour {
 		yield return new WaitForSeconds (Time_Delay_Partab);
 
 		if (bool_partab) {
-			GameObject ss = Instantiate (tir,
+			GameObject tir_jadid = Instantiate (tir,
 				             transform.position,
 				             transform.rotation)as GameObject;
 
-			ss.transform.eulerAngles = new Vector3 (
+			tir_jadid.transform.eulerAngles = new Vector3 (
 				Random.Range (0, 180),
 				Random.Range (0, 180),
 				Random.Range (0, 180));
 
 
-			Destroy (ss,time_destroy);
-			if (ss.GetComponent<Rigidbody> ()) {
-				ss.GetComponent<Rigidbody> ().velocity = ss.transform.forward * speed_partab;
+			Destroy (tir_jadid,time_destroy);
+			if (tir_jadid.GetComponent<Rigidbody> ()) {
+				tir_jadid.GetComponent<Rigidbody> ().velocity = tir_jadid.transform.forward * speed_partab;
 			} else {
 				print ("rigid body vasl kon ...");
 			}

@@ -66,16 +66,16 @@ public class _select_gun : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Gives the "_rangi" sprite to the icon for index temp_int and the plain sprite to the others.
-	/// Index order: 0 kolt, 1 ak47, 2 rpg, 3 rpk, 4 svd, 5 narenjak, 6 j3, 7 kheybar, 8
+	/// Gives the "_rangi" sprite to the icon for index shomare_aslahe and the plain sprite to the
+	/// others. Index order: 0 kolt, 1 ak47, 2 rpg, 3 rpk, 4 svd, 5 narenjak, 6 j3, 7 kheybar, 8
 	/// narenjakandaz, 9 mp5. Any value outside 0–9 changes no icon.
 	/// </summary>
-	public void __set_guns(int temp_int){
+	public void __set_guns(int shomare_aslahe){
 		
 		
-		// The branches are separate ifs, not else-ifs, so only the one matching temp_int runs. A
-		// new weapon needs its own branch here plus a reset call in every existing branch.
-		if (temp_int==0){
+		// The branches are separate ifs, not else-ifs, so only the one matching shomare_aslahe runs.
+		// A new weapon needs its own branch here plus a reset call in every existing branch.
+		if (shomare_aslahe==0){
 			
 			set_kolt (1);
 			set_ak47 (0);
@@ -90,7 +90,7 @@ public class _select_gun : MonoBehaviour {
 		}
 		
 		
-		if (temp_int==1){
+		if (shomare_aslahe==1){
 			
 			set_kolt(0);
 			set_ak47(1);
@@ -104,7 +104,7 @@ public class _select_gun : MonoBehaviour {
 			
 		}
 		
-		if (temp_int ==2){
+		if (shomare_aslahe ==2){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -119,7 +119,7 @@ public class _select_gun : MonoBehaviour {
 		}
 		
 		
-		if (temp_int==3){
+		if (shomare_aslahe==3){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -133,7 +133,7 @@ public class _select_gun : MonoBehaviour {
 			
 		}
 		
-		if (temp_int==4){
+		if (shomare_aslahe==4){
 			set_kolt(0);
 			set_ak47(0);
 			set_rpg(0);
@@ -149,7 +149,7 @@ public class _select_gun : MonoBehaviour {
 		
 		
 		
-		if (temp_int==5){
+		if (shomare_aslahe==5){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -164,7 +164,7 @@ public class _select_gun : MonoBehaviour {
 		
 		
 		
-		if (temp_int==6){
+		if (shomare_aslahe==6){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -178,7 +178,7 @@ public class _select_gun : MonoBehaviour {
 		}
 		
 		
-		if (temp_int==7){
+		if (shomare_aslahe==7){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -192,7 +192,7 @@ public class _select_gun : MonoBehaviour {
 			
 		}
 		
-		if (temp_int==8){
+		if (shomare_aslahe==8){
 			set_kolt(0);
 			set_ak47(0);
 			set_rpg(0);
@@ -205,8 +205,8 @@ public class _select_gun : MonoBehaviour {
 			
 		}
 		
-		if (temp_int >= 0 && temp_int <= 8) set_mp5 (0);
-		if (temp_int==9){
+		if (shomare_aslahe >= 0 && shomare_aslahe <= 8) set_mp5 (0);
+		if (shomare_aslahe==9){
 			
 			set_kolt(0);
 			set_ak47(0);
@@ -414,10 +414,10 @@ public class _select_gun : MonoBehaviour {
 	/// 0 gives the plain sprite. Any other value gives the "_rangi" sprite, not only 1. The other
 	/// set_ methods follow the same rule.
 	/// </summary>
-	void set_kolt(int temp){
+	void set_kolt(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_kolt.sprite = sprite_kolt;
 		}
 		else 
@@ -431,10 +431,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_ak47(int temp){
+	void set_ak47(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_ak47.sprite = sprite_ak47;
 		}
 		else 
@@ -448,10 +448,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_rpg(int temp){
+	void set_rpg(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_rpg.sprite = sprite_rpg;
 		}
 		else 
@@ -465,10 +465,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_rpk(int temp){
+	void set_rpk(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_rpk.sprite = sprite_rpk;
 		}
 		else 
@@ -482,10 +482,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_svd(int temp){
+	void set_svd(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_svd.sprite = sprite_svd;
 		}
 		else 
@@ -499,10 +499,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_narenjak(int temp){
+	void set_narenjak(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_narenjak.sprite = sprite_narenjak;
 		}
 		else 
@@ -516,10 +516,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_j3(int temp){
+	void set_j3(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_j3.sprite = sprite_j3;
 		}
 		else 
@@ -533,10 +533,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_kheybar(int temp){
+	void set_kheybar(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_kheybar.sprite = sprite_kheybar;
 		}
 		else 
@@ -550,10 +550,10 @@ public class _select_gun : MonoBehaviour {
 	}
 	
 	
-	void set_narenjakandaz(int temp){
+	void set_narenjakandaz(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_narenjakandaz.sprite = sprite_narenjakandaz;
 		}
 		else 
@@ -566,10 +566,10 @@ public class _select_gun : MonoBehaviour {
 		
 	}
 	
-	void set_mp5(int temp){
+	void set_mp5(int rangi){
 		
 		
-		if (temp == 0){
+		if (rangi == 0){
 			image_mp5.sprite = sprite_mp5;
 		}
 		else 

@@ -24,7 +24,7 @@ public class doshman_controller : MonoBehaviour {
 		active = false;
 		character = GetComponent<CharacterController>();
 	}
-float __x;
+float fasele_x;
 	void Update() 
 	{
 		if (currentWaypoint < waypoint.Length) {
@@ -52,14 +52,14 @@ float __x;
 				active = false;
 
 				if (Random.Range (0, 2) == 0) {
-					__x = Random.Range (7, 13);
+					fasele_x = Random.Range (7, 13);
 				} else {
-					__x = Random.Range (-13, -7);
+					fasele_x = Random.Range (-13, -7);
 				}
 
 			}
 
-			targetDir = new Vector3 (pos_add_x+__x, waypoint[currentWaypoint].position.y, pos_add_z);
+			targetDir = new Vector3 (pos_add_x+fasele_x, waypoint[currentWaypoint].position.y, pos_add_z);
 
 		} else
         {

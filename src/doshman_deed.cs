@@ -112,9 +112,7 @@ public class doshman_deed : MonoBehaviour
     /// </summary>
     public void head_shoot()
     {
-        int t = __decode("t_h_d");
-        t++;
-        __code("t_h_d", t);
+        __code("t_h_d", __decode("t_h_d") + 1);
 
         manager.counter_temp_head_shoot_posht_sar_ham++;
         manager.counter_head_shoot++;
@@ -122,9 +120,7 @@ public class doshman_deed : MonoBehaviour
 
         manager.counter_koshtan++;
 
-        int t_d = __decode("t_d");
-        t_d++;
-        __code("t_d", t_d);
+        __code("t_d", __decode("t_d") + 1);
 
         navar_khoon.gameObject.SetActive(false);
 
@@ -220,9 +216,7 @@ public class doshman_deed : MonoBehaviour
 
             manager.counter_koshtan++;
 
-            int t_d = __decode("t_d");
-            t_d++;
-            __code("t_d", t_d);
+            __code("t_d", __decode("t_d") + 1);
             if (GetComponent<doshman_nev>())
             {
 
@@ -300,9 +294,7 @@ public class doshman_deed : MonoBehaviour
 
             manager.counter_koshtan++;
 
-            int t_d = __decode("t_d");
-            t_d++;
-            __code("t_d", t_d);
+            __code("t_d", __decode("t_d") + 1);
             if (GetComponent<doshman_nev>())
             {
 
@@ -375,18 +367,18 @@ public class doshman_deed : MonoBehaviour
             GetComponent<doshman_nev>().enabled = false;
 
         }
-        int t = UnityEngine.Random.Range(1, 4);
+        int t_anim = UnityEngine.Random.Range(1, 4);
         if (!deed)
         {
 
-            if (t == 1)
+            if (t_anim == 1)
             {
                 GetComponent<Animator>().SetInteger("tir_khordan", 1);
                 yield return new WaitForSeconds(.1f);
                 GetComponent<Animator>().SetInteger("tir_khordan", 0);
                 GetComponent<Animator>().SetInteger("back_to_idle", 1);
             }
-            else if (t == 2)
+            else if (t_anim == 2)
             {
                 GetComponent<Animator>().SetInteger("_tir_khordan", 1);
                 yield return new WaitForSeconds(.1f);

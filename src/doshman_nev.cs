@@ -137,14 +137,14 @@ public class doshman_nev : MonoBehaviour
         // The int Range gives a wait of 2 or 3 seconds.
         yield return new WaitForSeconds(UnityEngine.Random.Range(2, 4));
 
-        int t_1 = UnityEngine.Random.Range(0, 2);
+        int t_samt = UnityEngine.Random.Range(0, 2);
         int t_return = 1;
         // On "Main" it steps right by -6 to -4 or left by 3 to 5; int Range excludes the top
         // value. On other levels it goes left by 3 only if there is more than 4.5 room before
         // x_max, and right by 4 otherwise.
         if (Application.loadedLevelName=="Main")
         {
-            if (t_1 == 1)
+            if (t_samt == 1)
             {
                 t_return = UnityEngine.Random.Range(-7, -3);
                 GetComponent<Animator>().SetInteger("back_to_idle", 0);

@@ -300,18 +300,14 @@ public class ijad_doshman : MonoBehaviour
 				int shojaat = shojaat_head_shoot + shojaat_koshtan + shojaat_enfejar_tank + shojaat_etmam_moj + shojaat_head_shoot_posht_sar_ham;
 				// The same courage total is added to three stored counters: shojaat_m, SH_ROO and
 				// __SH.
-				int temp2222 = __decode ("shojaat_m");
-				temp2222 += shojaat;
-				__code ("shojaat_m", temp2222);
-				int temp22 = shojaat_head_shoot + shojaat_koshtan + shojaat_enfejar_tank + shojaat_etmam_moj + shojaat_head_shoot_posht_sar_ham;
-				int temp23 = __decode ("SH_ROO");
-				__code ("SH_ROO", temp22 + temp23);
-				int temp20 = __decode ("__GH");
-				int temp21 = __decode ("__SH");
-				temp20 = temp20 + ghanimat_head_shoot + ghanimat_koshtan + ghanimat_enfejar_tank + ghanimat_etmam_moj + ghanimat_head_shoot_posh_sar_ham;
-				temp21 = temp21 + shojaat_head_shoot + shojaat_koshtan + shojaat_enfejar_tank + shojaat_etmam_moj + shojaat_head_shoot_posht_sar_ham;
-				__code ("__GH", temp20);
-				__code ("__SH", temp21);
+				__code ("shojaat_m", __decode ("shojaat_m") + shojaat);
+				__code ("SH_ROO", shojaat + __decode ("SH_ROO"));
+				int jam_ghanimat = __decode ("__GH");
+				int jam_shojaat = __decode ("__SH");
+				jam_ghanimat = jam_ghanimat + ghanimat_head_shoot + ghanimat_koshtan + ghanimat_enfejar_tank + ghanimat_etmam_moj + ghanimat_head_shoot_posh_sar_ham;
+				jam_shojaat = jam_shojaat + shojaat_head_shoot + shojaat_koshtan + shojaat_enfejar_tank + shojaat_etmam_moj + shojaat_head_shoot_posht_sar_ham;
+				__code ("__GH", jam_ghanimat);
+				__code ("__SH", jam_shojaat);
 				string fasele = "    ";
 				string fasle2 = "  ";
 				string gh = "غنیمت";

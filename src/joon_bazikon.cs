@@ -812,9 +812,7 @@ public class joon_bazikon : MonoBehaviour {
 				}
 				// A missing key reads as 0, so the first death stores 1. The count persists across
 				// sessions in PlayerPrefs.
-				int i = PlayerPrefs.GetInt ("mordan_c");
-				i++;
-				PlayerPrefs.SetInt ("mordan_c", i);
+				PlayerPrefs.SetInt ("mordan_c", PlayerPrefs.GetInt ("mordan_c") + 1);
 			}
 		}
 	}
@@ -833,16 +831,14 @@ public class joon_bazikon : MonoBehaviour {
 	public void __reload(GameObject panel_nabood){
 		StartCoroutine (delay_reload(panel_nabood));
 	}
-	IEnumerator delay_reload(GameObject p_n){
+	IEnumerator delay_reload(GameObject panel_nabood){
 		// __decode returns 0 for a missing, short or mismatched stored value, so a failed check
 		// falls into the else branch and shows the "not enough coins" panel. For example, a stored
 		// 1500 passes, 1500 - 1000 = 500 is written back, and the player revives.
 		if (__decode ("__GH") - 1000 >= 0) {
 			// Reads the stored value again rather than reusing the check above; both reads go
 			// through the same key.
-			int _gh = __decode ("__GH");
-			_gh = _gh - 1000;
-			__code ("__GH",_gh);
+			__code ("__GH",__decode ("__GH") - 1000);
 			GetComponent<TPSA_PlayerController> ().PCamera.enabled = true;
 			// timeScale must be back to 1 before the waits below, or they would stretch the same
 			// way as during the slowed death.
@@ -870,7 +866,7 @@ public class joon_bazikon : MonoBehaviour {
 		} else {
 			// Nothing else changes here. The player stays dead with the death panel open, time
 			// slowed and sound muted.
-			p_n.gameObject.SetActive (true);
+			panel_nabood.gameObject.SetActive (true);
 		}
 	}
 }

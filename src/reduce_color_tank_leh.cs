@@ -10,10 +10,10 @@ public class reduce_color_tank_leh : MonoBehaviour {
 
     void Start () {
         StartCoroutine(delay_reduce2());
-        foreach (Transform trr in transform) {
-            Color gg = Color.white;
-            gg.a = 1;
-            trr.GetComponent<Renderer>().material.color = gg;
+        foreach (Transform bache in transform) {
+            Color rang = Color.white;
+            rang.a = 1;
+            bache.GetComponent<Renderer>().material.color = rang;
         }
     }
 
@@ -22,10 +22,10 @@ public class reduce_color_tank_leh : MonoBehaviour {
         float i = 1;
         while (i>0) {
             yield return new WaitForSeconds(0.01f);
-            foreach (Transform trr in transform) {
-                Color gg = Color.white;
-                gg.a = i;
-                trr.GetComponent<Renderer>().material.color = gg ;
+            foreach (Transform bache in transform) {
+                Color rang = Color.white;
+                rang.a = i;
+                bache.GetComponent<Renderer>().material.color = rang ;
             }
             i -= speed_reduce;
         }

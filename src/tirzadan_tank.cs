@@ -168,12 +168,12 @@ Random.Range(time_delay_tir_zadan_min,time_delay_tir_zadan_max)
 // A missing or unreadable moj counts as wave 1, as ijad_doshman starts it, so Log10 gets 1 or more.
 float _moj = Mathf.Max(__decode("moj"), 1) ;
 
-float x = Mathf.Sin(_moj/10)+Mathf.Sin(_moj/20)+Mathf.Sin(_moj/100)+Mathf.Sin(_moj/50)+Mathf.Sin(_moj/5)+
+float deghat = Mathf.Sin(_moj/10)+Mathf.Sin(_moj/20)+Mathf.Sin(_moj/100)+Mathf.Sin(_moj/50)+Mathf.Sin(_moj/5)+
 Mathf.Log10(_moj) + _moj/50 ;
 
-// Spread shrinks as the wave grows; once x reaches 7 there is no offset and every shot goes
+// Spread shrinks as the wave grows; once deghat reaches 7 there is no offset and every shot goes
 // straight at the target.
-float _bajeh = 7 - x ;
+float _bajeh = 7 - deghat ;
 
 if(_bajeh > 0){
 
@@ -187,31 +187,31 @@ if(_bajeh > 0){
 		 
 
 		active_yekbar_na=true;
-		GameObject FakeObject = Instantiate(golole.gameObject, mahal_golole.transform.position, Quaternion.identity) as GameObject;
+		GameObject golole_jadid = Instantiate(golole.gameObject, mahal_golole.transform.position, Quaternion.identity) as GameObject;
 		// Int Random.Range(-1,1) gives only -1 or 0, so the yaw jitter leans one way.
-		FakeObject.transform.eulerAngles = new Vector3( mahal_golole.transform.eulerAngles.x ,
+		golole_jadid.transform.eulerAngles = new Vector3( mahal_golole.transform.eulerAngles.x ,
 		mahal_golole.transform.eulerAngles.y + 
 		Random.Range(-1,1) 
 		,mahal_golole.transform.eulerAngles.z);
 
-		FakeObject.GetComponent<Rigidbody>().velocity = mahal_golole.transform.forward * speed;
+		golole_jadid.GetComponent<Rigidbody>().velocity = mahal_golole.transform.forward * speed;
 		
 		// After 2 s the children are unparented, so they outlive the shell destroyed at 3 s.
-		StartCoroutine (delay_null_parent(FakeObject.transform));
+		StartCoroutine (delay_null_parent(golole_jadid.transform));
 		
 		
 			
-			Destroy(FakeObject.gameObject , 3f);
+			Destroy(golole_jadid.gameObject , 3f);
 			
 			
 			if (fire_smook){
 			
 
-				GameObject FakeObject1 = Instantiate(fire_smook, mahal_golole.transform.position, Quaternion.identity) as GameObject;
+				GameObject dood_jadid = Instantiate(fire_smook, mahal_golole.transform.position, Quaternion.identity) as GameObject;
 
 			
 			
-			Destroy(FakeObject1 , 2f);
+			Destroy(dood_jadid , 2f);
 			
 			}
 			
@@ -320,10 +320,10 @@ if (transform.GetComponent<tank_nev2>())
 	}
 	
 
-	 IEnumerator delay_null_parent(Transform temp) {
+	 IEnumerator delay_null_parent(Transform tr_golole) {
 			yield return new WaitForSeconds(2f);
 			
-   foreach (Transform child in temp)
+   foreach (Transform child in tr_golole)
     {
      
 	 child.parent =null;
