@@ -87,18 +87,18 @@ public class TPSA_AI_BigZombieBehaviour : TPSA_AI {
 	{
 		// These bools act as one-shot triggers. Each is cleared once the matching tagged state
 		// plays: layer 0 for actions, layer 2 for hits.
-		int index = aiAnimator.GetCurrentAnimatorStateInfo(0).tagHash;
+		int actionTagHash = aiAnimator.GetCurrentAnimatorStateInfo(0).tagHash;
 	
 		if(aiAnimator.GetCurrentAnimatorStateInfo(2).tagHash == HitHashTag)
 			aiAnimator.SetBool("GetHit",false);
 
-		if(index == DieHashTag)
+		if(actionTagHash == DieHashTag)
 			aiAnimator.SetBool("Die",false);
 
-		if(index == WoundedHashTag)
+		if(actionTagHash == WoundedHashTag)
 			aiAnimator.SetBool("Wounded",false);
 			
-		if(index == AttackHashTag)
+		if(actionTagHash == AttackHashTag)
 			aiAnimator.SetBool("Attack",false);
 
 		// Starting an attack resets hitPlayer, so this swing can deal damage once.

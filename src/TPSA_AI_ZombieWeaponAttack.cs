@@ -19,10 +19,10 @@ public class TPSA_AI_ZombieWeaponAttack : MonoBehaviour {
 	{
 		if(tZmb != null)
 		{
-			int rHit = collision.collider.gameObject.layer;
+			int colliderLayer = collision.collider.gameObject.layer;
 			// The layer must be in the zombie's ValidLayers, and the tag must equal the player
 			// tag.
-			if( (hitLayer.value & (1 << rHit)) == (1 << rHit) && collision.collider.gameObject.tag == tZmb.Sensor.PlayerTag)
+			if( (hitLayer.value & (1 << colliderLayer)) == (1 << colliderLayer) && collision.collider.gameObject.tag == tZmb.Sensor.PlayerTag)
 			{
 				tZmb.Attack(collision.gameObject);				
 			}

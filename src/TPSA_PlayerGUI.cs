@@ -97,14 +97,14 @@ public class TPSA_PlayerGUI : MonoBehaviour
 			int totalBullets = PController.PWController.CurrentSelectedWeapon.MaxBullets * PController.PWController.CurrentSelectedWeapon.BulletBoxCount;//total number in box
 			// The icon index is loaded plus reserve rounds, clamped to the array, e.g. 5 + 14 = 19
 			// picks WeaponBullets[19] or the last entry.
-			int tex = currentBullets+totalBullets;
+			int texIndex = currentBullets+totalBullets;
 
-			if(tex >= WeaponBullets.Length)
-				tex = WeaponBullets.Length-1;
-			if(tex < 0)
-				tex = 0;
+			if(texIndex >= WeaponBullets.Length)
+				texIndex = WeaponBullets.Length-1;
+			if(texIndex < 0)
+				texIndex = 0;
 			
-			WeaponBulletsSource.texture = WeaponBullets[tex];
+			WeaponBulletsSource.texture = WeaponBullets[texIndex];
 		}
 	}
 

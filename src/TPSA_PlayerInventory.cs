@@ -191,16 +191,16 @@ public class TPSA_PlayerInventory : MonoBehaviour
 	public void MoveItem(TPSA_InventoryItem target)
 	{
 		if(IsMovingItem && movingItem != null){
-			int pos 				= movingItem.Position;
-			string n 				= target.Name;
-			string d 				= target.Desciption;
-			TPSA_Object.Type  t 	= target.Type;
-			Texture i 				= target.InventoryImage;
-			int id 					= target.Id;
-			int qtd 				= target.Qtd;
-			bool e 					= target.Empty;
-			bool lk 				= target.Locked;
-			string q 				= target.ItemQtd.text;
+			int pos = movingItem.Position;
+			string targetName = target.Name;
+			string targetDescription = target.Desciption;
+			TPSA_Object.Type targetType = target.Type;
+			Texture targetImage = target.InventoryImage;
+			int id = target.Id;
+			int qtd = target.Qtd;
+			bool targetEmpty = target.Empty;
+			bool targetLocked = target.Locked;
+			string targetQtdText = target.ItemQtd.text;
 			
 
 			// The moving item's type picks the list, so both slots must be in the same list.
@@ -216,15 +216,15 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Items[target.Position].ItemQtd.text = movingItem.ItemQtd.text;
 				Items[target.Position].isMoving = false;
 				
-				Items[pos].Name = n;
-				Items[pos].Desciption = d;
-				Items[pos].Type = t;
-				Items[pos].InventoryImage = i;
+				Items[pos].Name = targetName;
+				Items[pos].Desciption = targetDescription;
+				Items[pos].Type = targetType;
+				Items[pos].InventoryImage = targetImage;
 				Items[pos].Id = id;
 				Items[pos].Qtd = qtd;
-				Items[pos].Empty = e;
-				Items[pos].Locked = lk;
-				Items[pos].ItemQtd.text = q;
+				Items[pos].Empty = targetEmpty;
+				Items[pos].Locked = targetLocked;
+				Items[pos].ItemQtd.text = targetQtdText;
 				Items[pos].isMoving = false;
 			}else{
 				Weapons[target.Position].Name = movingItem.Name;
@@ -237,21 +237,21 @@ public class TPSA_PlayerInventory : MonoBehaviour
 				Weapons[target.Position].Locked = movingItem.Locked;
 				Weapons[target.Position].isMoving = false;
 				
-				Weapons[pos].Name = n;
-				Weapons[pos].Desciption = d;
-				Weapons[pos].Type = t;
-				Weapons[pos].InventoryImage = i;
+				Weapons[pos].Name = targetName;
+				Weapons[pos].Desciption = targetDescription;
+				Weapons[pos].Type = targetType;
+				Weapons[pos].InventoryImage = targetImage;
 				Weapons[pos].Id = id;
 				Weapons[pos].Qtd = qtd;
-				Weapons[pos].Empty = e;
-				Weapons[pos].Locked = lk;
+				Weapons[pos].Empty = targetEmpty;
+				Weapons[pos].Locked = targetLocked;
 				Weapons[pos].isMoving = false;
 			}
 
 			
-			n = null;
-			d = null;
-			i = null;
+			targetName = null;
+			targetDescription = null;
+			targetImage = null;
 			movingItem = null;
 			IsMovingItem = false;
 		}
@@ -271,7 +271,7 @@ public class TPSA_PlayerInventory : MonoBehaviour
 		{					
 			// Each row holds ItemsPerLine + 1 slots, 92 px apart, rows 70 px apart.
 			for(int si = 0; si < ItemsPerLine + 1; si++){
-				GameObject itm = (GameObject)Instantiate(SlotPrefab);
+				GameObject itm = Instantiate(SlotPrefab);
 				
 				itm.transform.SetParent(ItemsList.transform);
 				itm.GetComponent<RectTransform>().localPosition = new Vector3(x, y, 0);
@@ -347,7 +347,7 @@ public class TPSA_PlayerInventory : MonoBehaviour
 					break;
 				}
 				
-				GameObject itm = (GameObject)Instantiate(SlotPrefab);
+				GameObject itm = Instantiate(SlotPrefab);
 				
 				itm.transform.SetParent(WeaponsList.transform);
 				itm.GetComponent<RectTransform>().localPosition = new Vector3(x, y, 0);
@@ -399,13 +399,13 @@ public class TPSA_PlayerInventory : MonoBehaviour
 	/// </summary>
 	public void AddItem(string name, int id, TPSA_Object.Type type, string descr, int qtd, Texture img, bool sumQtd=true)
 	{
-		bool newItem = false;
+		bool foundExisting = false;
 		foreach(TPSA_InventoryItem item in Items){
 			if(item.Name == name &&
 			   item.Id == id &&
 			   item.Type == type && 
 			   item.Empty == false){
-				newItem = true;
+				foundExisting = true;
 
 				// sumQtd false replaces the stack quantity instead of adding to it.
 				if(sumQtd){
@@ -418,7 +418,7 @@ public class TPSA_PlayerInventory : MonoBehaviour
 			}
 		}
 
-		if(!newItem){
+		if(!foundExisting){
 			foreach(TPSA_InventoryItem item in Items){
 				if(item.Active == true && item.Empty == true){
 					Items[item.Position].Locked = false;
@@ -467,15 +467,15 @@ public class TPSA_PlayerInventory : MonoBehaviour
 	//ADD A WEAPON IN THE INVENTORY
 	public void AddWeapon(int id, string description, Texture texture, string name = "")
 	{
-		bool newItem = false;
+		bool foundExisting = false;
 		foreach(TPSA_InventoryItem item in Weapons){
 			if(item.Id == id && item.Empty == false){
-				newItem = true;
+				foundExisting = true;
 				break;
 			}
 		}
 		
-		if(!newItem){
+		if(!foundExisting){
 			foreach(TPSA_InventoryItem item in Weapons){
 				if(item.Active == true && item.Empty == true){
 					// The weapon config is only read when no name is passed, for the default slot
@@ -541,10 +541,10 @@ public class TPSA_PlayerInventory : MonoBehaviour
 	/// </summary>
 	public TPSA_InventoryItem GetIInventoryItemByType(TPSA_Object.Type type, int id=0)
 	{
-		int l = Items.Count;
+		int count = Items.Count;
 		
-		if(l > 0){
-			for(int i=0;i<l;i++){
+		if(count > 0){
+			for(int i=0;i<count;i++){
 				if(id > 0){
 					if(Items[i].Type == type && Items[i].Id == id){
 						return Items[i];

@@ -9,19 +9,19 @@ public class TPSA_PlayerKeysController : MonoBehaviour
 	/// Keys is unchanged.
 	/// </summary>
 	public TPSA_KeyConfig PickupKey(int qtd, int id){
-		TPSA_KeyConfig tpskc = new TPSA_KeyConfig();
+		TPSA_KeyConfig pickedKey = new TPSA_KeyConfig();
 		
 		foreach(TPSA_KeyConfig key in Keys){
 			if(key.KeyId == id){
 				key.HasKey = true;
 				key.Quantity = key.Quantity+qtd;
 
-				tpskc = key;
+				pickedKey = key;
 				
 				break;
 			}
 		}
 		
-		return tpskc;
+		return pickedKey;
 	}
 }
