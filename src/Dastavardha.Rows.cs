@@ -97,8 +97,7 @@ public partial class Dastavardha : MonoBehaviour {
 
 				// The 50f literal forces float division. For example, 35 claimed gives 35 / 50f =
 				// 0.7; an integer 50 would give 0 for every count below 50.
-				float sd1 = tedad_kasb / 50f;
-            lpi_51_be_dast_avardan_avardan_tamam.SetProgress(sd1);
+            lpi_51_be_dast_avardan_avardan_tamam.SetProgress(tedad_kasb / 50f);
         }
 
 		// This row counts as reached only when the stored value equals exactly 110. Any other
@@ -204,8 +203,7 @@ public partial class Dastavardha : MonoBehaviour {
             Txt_5_etmam_panjomin_moj.text = (moj + moj2) + "/" + 5;
             // Adding 0.0f makes the division float. For example, 3 waves gives 3 / 5 = 0.6, while
             // plain integer division would give 0 for any count under the target.
-            float sd2 = (0.0f + (moj + moj2)) / 5;
-            lpi_5_etmam_panjomin_moj.SetProgress(sd2);
+            lpi_5_etmam_panjomin_moj.SetProgress((0.0f + (moj + moj2)) / 5);
         }
 
 		if(moj + moj2 >= 10 )
@@ -222,8 +220,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_6_etmam_dahomin_moj.sprite = sprite_ghahvei;
             Txt_6_etmam_dahomin_moj.text = (moj + moj2) + "/" + 10;
             // Example: a sum of 7 gives 7 / 10 = 0.7 and the label reads 7/10.
-            float sd3 = (0.0f + (moj + moj2)) / 10;
-            lpi_6_etmam_dahomin_moj.SetProgress(sd3);
+            lpi_6_etmam_dahomin_moj.SetProgress((0.0f + (moj + moj2)) / 10);
         }
 
 		if(moj + moj2 >= 20 )
@@ -239,8 +236,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_7_etmam_bistomin_moj.text = matn_btn_dar_hale_kasb;
             img_sabt_7_etmam_bistomin_moj.sprite = sprite_ghahvei;
             Txt_7_etmam_bistomin_moj.text = (moj + moj2) + "/" + 20;
-            float sd4 = (0.0f + (moj + moj2)) / 20;
-            lpi_7_etmam_bistomin_moj.SetProgress(sd4);
+            lpi_7_etmam_bistomin_moj.SetProgress((0.0f + (moj + moj2)) / 20);
         }
 
 		if(moj + moj2 >= 50 )
@@ -256,8 +252,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_8_etmam_panjahomin_moj.text = matn_btn_dar_hale_kasb;
             img_sabt_8_etmam_panjahomin_moj.sprite = sprite_ghahvei;
             Txt_8_etmam_panjahomin_moj.text = (moj + moj2) + "/" + 50;
-            float sd5 = (0.0f + (moj + moj2)) / 50;
-            lpi_8_etmam_panjahomin_moj.SetProgress(sd5);
+            lpi_8_etmam_panjahomin_moj.SetProgress((0.0f + (moj + moj2)) / 50);
         }
 
 		if(moj + moj2 >= 100 )
@@ -274,8 +269,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_9_etmam_sadomin_moj.sprite = sprite_ghahvei;
             Txt_9_etmam_sadomin_moj.text = (moj + moj2) + "/" + 100;
             // Example: 45 waves gives 45 / 100 = 0.45.
-            float sd6 = (0.0f + (moj + moj2)) / 100;
-            lpi_9_etmam_sadomin_moj.SetProgress(sd6);
+            lpi_9_etmam_sadomin_moj.SetProgress((0.0f + (moj + moj2)) / 100);
         }
 
 		if(moj + moj2 >= 200 )
@@ -291,8 +285,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_10_divistomin_moj.text = matn_btn_dar_hale_kasb;
             img_sabt_10_divistomin_moj.sprite = sprite_ghahvei;
             Txt_10_divistomin_moj.text = (moj + moj2) + "/" + 200;
-            float sd7 = (0.0f + (moj + moj2)) / 200;
-            lpi_10_divistomin_moj.SetProgress(sd7);
+            lpi_10_divistomin_moj.SetProgress((0.0f + (moj + moj2)) / 200);
         }
 
 		if(moj + moj2 >= 300 )
@@ -308,8 +301,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_11_sisadomin_moj.text = matn_btn_dar_hale_kasb;
             img_sabt_11_sisadomin_moj.sprite = sprite_ghahvei;
             Txt_11_sisadomin_moj.text = (moj + moj2) + "/" + 300;
-            float sd8 = (0.0f + (moj + moj2)) / 300;
-            lpi_11_sisadomin_moj.SetProgress(sd8);
+            lpi_11_sisadomin_moj.SetProgress((0.0f + (moj + moj2)) / 300);
         }
 
 		if(moj + moj2 >= 400 )
@@ -325,8 +317,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_12_chaharsadomin_moj.text = matn_btn_dar_hale_kasb;
             img_sabt_12_chaharsadomin_moj.sprite = sprite_ghahvei;
             Txt_12_chaharsadomin_moj.text = (moj + moj2) + "/" + 400;
-            float sd9 = (0.0f + (moj + moj2)) / 400;
-            lpi_12_chaharsadomin_moj.SetProgress(sd9);
+            lpi_12_chaharsadomin_moj.SetProgress((0.0f + (moj + moj2)) / 400);
         }
 
 		if(moj + moj2 >= 500 )
@@ -343,8 +334,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_13_ponsadomin_moj.sprite = sprite_ghahvei;
             Txt_13_ponsadomin_moj.text = (moj + moj2) + "/" + 500;
             // Example: 125 waves gives 125 / 500 = 0.25.
-            float sda = (0.0f + (moj + moj2)) / 500;
-            lpi_13_ponsadomin_moj.SetProgress(sda);
+            lpi_13_ponsadomin_moj.SetProgress((0.0f + (moj + moj2)) / 500);
         }
 
 		// Entries 14 to 20 all read the single counter t_d. Raising it past a higher target marks
@@ -366,8 +356,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_14_koshtan_dah_doshman.sprite = sprite_ghahvei;
             Txt_14_koshtan_dah_doshman.text = td + "/" + 10;
             // Example: 4 on the counter gives 4 / 10 = 0.4 and the label reads 4/10.
-            float sdb = (0.0f + td) / 10;
-            lpi_14_koshtan_dah_doshman.SetProgress(sdb);
+            lpi_14_koshtan_dah_doshman.SetProgress((0.0f + td) / 10);
         }
 
 		if(td >= 100 )
@@ -383,8 +372,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_15_koshtan_sad_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_15_koshtan_sad_doshman.sprite = sprite_ghahvei;
             Txt_15_koshtan_sad_doshman.text = td + "/" + 100;
-            float sdc = (0.0f + td) / 100;
-            lpi_15_koshtan_sad_doshman.SetProgress(sdc);
+            lpi_15_koshtan_sad_doshman.SetProgress((0.0f + td) / 100);
         }
 
 		if(td >= 500 )
@@ -401,8 +389,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_16_koshtan_pansad_doshman.sprite = sprite_ghahvei;
             Txt_16_koshtan_pansad_doshman.text = td + "/" + 500;
             // Example: 250 gives 250 / 500 = 0.5.
-            float sdd = (0.0f + td) / 500;
-            lpi_16_koshtan_pansad_doshman.SetProgress(sdd);
+            lpi_16_koshtan_pansad_doshman.SetProgress((0.0f + td) / 500);
         }
 
 		if(td >= 1000 )
@@ -418,8 +405,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_17_koshtan_hezar_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_17_koshtan_hezar_doshman.sprite = sprite_ghahvei;
             Txt_17_koshtan_hezar_doshman.text = td + "/" + 1000;
-            float sde = (0.0f + td) / 1000;
-            lpi_17_koshtan_hezar_doshman.SetProgress(sde);
+            lpi_17_koshtan_hezar_doshman.SetProgress((0.0f + td) / 1000);
         }
 
 		if(td >= 2000 )
@@ -435,8 +421,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_18_koshtan_dohezar_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_18_koshtan_dohezar_doshman.sprite = sprite_ghahvei;
             Txt_18_koshtan_dohezar_doshman.text = td + "/" + 2000;
-            float sdf = (0.0f + td) / 2000;
-            lpi_18_koshtan_dohezar_doshman.SetProgress(sdf);
+            lpi_18_koshtan_dohezar_doshman.SetProgress((0.0f + td) / 2000);
         }
 
 		if(td >= 5000 )
@@ -452,8 +437,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_19_koshtan_panjhezar_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_19_koshtan_panjhezar_doshman.sprite = sprite_ghahvei;
             Txt_19_koshtan_panjhezar_doshman.text = td + "/" + 5000;
-            float sdg = (0.0f + td) / 5000;
-            lpi_19_koshtan_panjhezar_doshman.SetProgress(sdg);
+            lpi_19_koshtan_panjhezar_doshman.SetProgress((0.0f + td) / 5000);
         }
 
 		if(td >= 10000 )
@@ -470,8 +454,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_20_koshtan_dahhezar_doshman.sprite = sprite_ghahvei;
             Txt_20_koshtan_dahhezar_doshman.text = td + "/" + 10000;
             // Example: 2,500 gives 2,500 / 10,000 = 0.25.
-            float sdh = (0.0f + td) / 10000;
-            lpi_20_koshtan_dahhezar_doshman.SetProgress(sdh);
+            lpi_20_koshtan_dahhezar_doshman.SetProgress((0.0f + td) / 10000);
         }
 
 		// Entries 21 to 28 all read t_t_d. Their targets run from 1 to 5,000.
@@ -491,8 +474,7 @@ public partial class Dastavardha : MonoBehaviour {
             Txt_21_nabood_kardan_yek_tank_doshman.text = ttd + "/" + 1;
             // The divisor is 1. This branch runs only when ttd is below 1, so a counter of 0 gives
             // a bar of 0.
-            float sdi = (0.0f + ttd) / 1;
-            lpi_21_nabood_kardan_yek_tank_doshman.SetProgress(sdi);
+            lpi_21_nabood_kardan_yek_tank_doshman.SetProgress((0.0f + ttd) / 1);
         }
 
 		if(ttd >= 5 )
@@ -509,8 +491,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_22_nabood_kardan_panj_tank_doshman.sprite = sprite_ghahvei;
             Txt_22_nabood_kardan_panj_tank_doshman.text = ttd + "/" + 5;
             // Example: 2 gives 2 / 5 = 0.4.
-            float sdj = (0.0f + ttd) / 5;
-            lpi_22_nabood_kardan_panj_tank_doshman.SetProgress(sdj);
+            lpi_22_nabood_kardan_panj_tank_doshman.SetProgress((0.0f + ttd) / 5);
         }
 
 		if(ttd >= 10 )
@@ -526,8 +507,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_23_nabood_kardan_dah_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_23_nabood_kardan_dah_tank_doshman.sprite = sprite_ghahvei;
             Txt_23_nabood_kardan_dah_tank_doshman.text = ttd + "/" + 10;
-            float sdk = (0.0f + ttd) / 10;
-            lpi_23_nabood_kardan_dah_tank_doshman.SetProgress(sdk);
+            lpi_23_nabood_kardan_dah_tank_doshman.SetProgress((0.0f + ttd) / 10);
         }
 
 		if(ttd >= 50 )
@@ -543,8 +523,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_24_nabood_kardan_panjah_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_24_nabood_kardan_panjah_tank_doshman.sprite = sprite_ghahvei;
             Txt_24_nabood_kardan_panjah_tank_doshman.text = ttd + "/" + 50;
-            float sdl = (0.0f + ttd) / 50;
-            lpi_24_nabood_kardan_panjah_tank_doshman.SetProgress(sdl);
+            lpi_24_nabood_kardan_panjah_tank_doshman.SetProgress((0.0f + ttd) / 50);
         }
 
 		if(ttd >= 100 )
@@ -560,8 +539,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_25_nabood_kardan_sad_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_25_nabood_kardan_sad_tank_doshman.sprite = sprite_ghahvei;
             Txt_25_nabood_kardan_sad_tank_doshman.text = ttd + "/" + 100;
-            float sdm = (0.0f + ttd) / 100;
-            lpi_25_nabood_kardan_sad_tank_doshman.SetProgress(sdm);
+            lpi_25_nabood_kardan_sad_tank_doshman.SetProgress((0.0f + ttd) / 100);
         }
 
 		if(ttd >= 500 )
@@ -577,8 +555,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_26_nabood_kardan_ponsad_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_26_nabood_kardan_ponsad_tank_doshman.sprite = sprite_ghahvei;
             Txt_26_nabood_kardan_ponsad_tank_doshman.text = ttd + "/" + 500;
-            float sdn = (0.0f + ttd) / 500;
-            lpi_26_nabood_kardan_ponsad_tank_doshman.SetProgress(sdn);
+            lpi_26_nabood_kardan_ponsad_tank_doshman.SetProgress((0.0f + ttd) / 500);
         }
 
 		if(ttd >= 1000 )
@@ -594,8 +571,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_27_nabood_kardan_hezar_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_27_nabood_kardan_hezar_tank_doshman.sprite = sprite_ghahvei;
             Txt_27_nabood_kardan_hezar_tank_doshman.text = ttd + "/" + 1000;
-            float sdo = (0.0f + ttd) / 1000;
-            lpi_27_nabood_kardan_hezar_tank_doshman.SetProgress(sdo);
+            lpi_27_nabood_kardan_hezar_tank_doshman.SetProgress((0.0f + ttd) / 1000);
         }
 
 		if(ttd >= 5000 )
@@ -611,8 +587,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_28_nabood_kardan_panjhezar_tank_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_28_nabood_kardan_panjhezar_tank_doshman.sprite = sprite_ghahvei;
             Txt_28_nabood_kardan_panjhezar_tank_doshman.text = ttd + "/" + 5000;
-            float sdp = (0.0f + ttd) / 5000;
-            lpi_28_nabood_kardan_panjhezar_tank_doshman.SetProgress(sdp);
+            lpi_28_nabood_kardan_panjhezar_tank_doshman.SetProgress((0.0f + ttd) / 5000);
         }
 
 		// Entries 29 to 32 all read t_h_d. The smallest target is 100, so no row here is reached
@@ -632,8 +607,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_29_hed_shoot_sad_doshman.sprite = sprite_ghahvei;
             Txt_29_hed_shoot_sad_doshman.text = t_h_d + "/" + 100;
             // Example: 30 gives 30 / 100 = 0.3.
-            float sdq = (0.0f + t_h_d) / 100;
-            lpi_29_hed_shoot_sad_doshman.SetProgress(sdq);
+            lpi_29_hed_shoot_sad_doshman.SetProgress((0.0f + t_h_d) / 100);
         }
 
 		if(t_h_d >= 200 )
@@ -649,8 +623,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_30_hed_shoot_divist_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_30_hed_shoot_divist_doshman.sprite = sprite_ghahvei;
             Txt_30_hed_shoot_divist_doshman.text = t_h_d + "/" + 200;
-            float sdr = (0.0f + t_h_d) / 200;
-            lpi_30_hed_shoot_divist_doshman.SetProgress(sdr);
+            lpi_30_hed_shoot_divist_doshman.SetProgress((0.0f + t_h_d) / 200);
         }
 
 		if(t_h_d >= 500 )
@@ -666,8 +639,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_31_hed_shoot_ponsad_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_31_hed_shoot_ponsad_doshman.sprite = sprite_ghahvei;
             Txt_31_hed_shoot_ponsad_doshman.text = t_h_d + "/" + 500;
-            float sds = (0.0f + t_h_d) / 500;
-            lpi_31_hed_shoot_ponsad_doshman.SetProgress(sds);
+            lpi_31_hed_shoot_ponsad_doshman.SetProgress((0.0f + t_h_d) / 500);
         }
 
 		if(t_h_d >= 1000 )
@@ -683,8 +655,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_32_hed_shoot_hezar_doshman.text = matn_btn_dar_hale_kasb;
             img_sabt_32_hed_shoot_hezar_doshman.sprite = sprite_ghahvei;
             Txt_32_hed_shoot_hezar_doshman.text = t_h_d + "/" + 1000;
-            float sdt = (0.0f + t_h_d) / 1000;
-            lpi_32_hed_shoot_hezar_doshman.SetProgress(sdt);
+            lpi_32_hed_shoot_hezar_doshman.SetProgress((0.0f + t_h_d) / 1000);
         }
 
 		// Entries 33 to 39 all read m_p_s_h. Their targets are 5, 10, 20, 30, 40, 50 and 100.
@@ -702,8 +673,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_33_rad_kardan_panj_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_33_rad_kardan_panj_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_33_rad_kardan_panj_moj_posht_sar_ham.text = m_p_s_h + "/" + 5;
-            float sdu = (0.0f + m_p_s_h) / 5;
-            lpi_33_rad_kardan_panj_moj_posht_sar_ham.SetProgress(sdu);
+            lpi_33_rad_kardan_panj_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 5);
         }
 
 		if(m_p_s_h >= 10 )
@@ -719,8 +689,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_34_rad_kardan_dah_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_34_rad_kardan_dah_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_34_rad_kardan_dah_moj_posht_sar_ham.text = m_p_s_h + "/" + 10;
-            float sdv = (0.0f + m_p_s_h) / 10;
-            lpi_34_rad_kardan_dah_moj_posht_sar_ham.SetProgress(sdv);
+            lpi_34_rad_kardan_dah_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 10);
         }
 
 		if(m_p_s_h >= 20 )
@@ -736,8 +705,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_35_rad_kardan_bist_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_35_rad_kardan_bist_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_35_rad_kardan_bist_moj_posht_sar_ham.text = m_p_s_h + "/" + 20;
-            float sdw = (0.0f + m_p_s_h) / 20;
-            lpi_35_rad_kardan_bist_moj_posht_sar_ham.SetProgress(sdw);
+            lpi_35_rad_kardan_bist_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 20);
         }
 
 		if(m_p_s_h >= 30 )
@@ -754,8 +722,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_36_rad_kardan_si_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_36_rad_kardan_si_moj_posht_sar_ham.text = m_p_s_h + "/" + 30;
             // Example: 12 gives 12 / 30 = 0.4.
-            float sdx = (0.0f + m_p_s_h) / 30;
-            lpi_36_rad_kardan_si_moj_posht_sar_ham.SetProgress(sdx);
+            lpi_36_rad_kardan_si_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 30);
         }
 
 		if(m_p_s_h >= 40 )
@@ -771,8 +738,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_37_rad_kardan_chehel_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_37_rad_kardan_chehel_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_37_rad_kardan_chehel_moj_posht_sar_ham.text = m_p_s_h + "/" + 40;
-            float sdy = (0.0f + m_p_s_h) / 40;
-            lpi_37_rad_kardan_chehel_moj_posht_sar_ham.SetProgress(sdy);
+            lpi_37_rad_kardan_chehel_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 40);
         }
 
 		if(m_p_s_h >= 50 )
@@ -788,8 +754,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_38_rad_kardan_panjah_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_38_rad_kardan_panjah_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_38_rad_kardan_panjah_moj_posht_sar_ham.text = m_p_s_h + "/" + 50;
-            float sdz = (0.0f + m_p_s_h) / 50;
-            lpi_38_rad_kardan_panjah_moj_posht_sar_ham.SetProgress(sdz);
+            lpi_38_rad_kardan_panjah_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 50);
         }
 
 		if(m_p_s_h >= 100 )
@@ -805,8 +770,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_39_rad_kardan_sad_moj_posht_sar_ham.text = matn_btn_dar_hale_kasb;
             img_sabt_39_rad_kardan_sad_moj_posht_sar_ham.sprite = sprite_ghahvei;
             Txt_39_rad_kardan_sad_moj_posht_sar_ham.text = m_p_s_h + "/" + 100;
-            float sdA = (0.0f + m_p_s_h) / 100;
-            lpi_39_rad_kardan_sad_moj_posht_sar_ham.SetProgress(sdA);
+            lpi_39_rad_kardan_sad_moj_posht_sar_ham.SetProgress((0.0f + m_p_s_h) / 100);
         }
 
 		// Entries 40 to 44 all read a_l_gh. Their targets run from 10,000 to 1,000,000.
@@ -826,8 +790,7 @@ public partial class Dastavardha : MonoBehaviour {
             Txt_40_kharj_kardan_dahezar_ghanimat.text = a_l_gh + "/" + 10000;
             // Every count below these targets is under 16,777,216, so it converts to float
             // exactly. The only rounding comes from the division itself.
-            float sdB = (0.0f + a_l_gh) / 10000;
-            lpi_40_kharj_kardan_dahezar_ghanimat.SetProgress(sdB);
+            lpi_40_kharj_kardan_dahezar_ghanimat.SetProgress((0.0f + a_l_gh) / 10000);
         }
 
 		if(a_l_gh >= 100000 )
@@ -844,8 +807,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_41_kharj_kardan_sadezar_ghanimat.sprite = sprite_ghahvei;
             Txt_41_kharj_kardan_sadezar_ghanimat.text = a_l_gh + "/" + 100000;
             // Example: 25,000 gives 25,000 / 100,000 = 0.25.
-            float sdC = (0.0f + a_l_gh) / 100000;
-            lpi_41_kharj_kardan_sadezar_ghanimat.SetProgress(sdC);
+            lpi_41_kharj_kardan_sadezar_ghanimat.SetProgress((0.0f + a_l_gh) / 100000);
         }
 
 		if(a_l_gh >= 200000 )
@@ -861,8 +823,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_42_kharj_kardan_devisthezar_ghanimat.text = matn_btn_dar_hale_kasb;
             img_sabt_42_kharj_kardan_devisthezar_ghanimat.sprite = sprite_ghahvei;
             Txt_42_kharj_kardan_devisthezar_ghanimat.text = a_l_gh + "/" + 200000;
-            float sdD = (0.0f + a_l_gh) / 200000;
-            lpi_42_kharj_kardan_devisthezar_ghanimat.SetProgress(sdD);
+            lpi_42_kharj_kardan_devisthezar_ghanimat.SetProgress((0.0f + a_l_gh) / 200000);
         }
 
 		if(a_l_gh >= 500000 )
@@ -878,8 +839,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_43_kharj_kardan_posadhezar_ghanimat.text = matn_btn_dar_hale_kasb;
             img_sabt_43_kharj_kardan_posadhezar_ghanimat.sprite = sprite_ghahvei;
             Txt_43_kharj_kardan_posadhezar_ghanimat.text = a_l_gh + "/" + 500000;
-            float sdE = (0.0f + a_l_gh) / 500000;
-            lpi_43_kharj_kardan_posadhezar_ghanimat.SetProgress(sdE);
+            lpi_43_kharj_kardan_posadhezar_ghanimat.SetProgress((0.0f + a_l_gh) / 500000);
         }
 
 		if(a_l_gh >= 1000000 )
@@ -899,8 +859,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_44_kharj_kardan_yek_milyoon_ghanimat.sprite = sprite_ghahvei;
             Txt_44_kharj_kardan_yek_milyoon_ghanimat.text = a_l_gh + "/" + 1000000;
             // Example: 250,000 gives 250,000 / 1,000,000 = 0.25.
-            float sdF = (0.0f + a_l_gh) / 1000000;
-            lpi_44_kharj_kardan_yek_milyoon_ghanimat.SetProgress(sdF);
+            lpi_44_kharj_kardan_yek_milyoon_ghanimat.SetProgress((0.0f + a_l_gh) / 1000000);
         }
 
 		// Entries 45 to 50 all read __SH. These have the largest targets in the list.
@@ -919,8 +878,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_45_be_dast_avardan_dahezar_shojaat.sprite = sprite_ghahvei;
             Txt_45_be_dast_avardan_dahezar_shojaat.text = _SH + "/" + 10000;
             // Example: 5,000 gives 5,000 / 10,000 = 0.5.
-            float sdG = (0.0f + _SH) / 10000;
-            lpi_45_be_dast_avardan_dahezar_shojaat.SetProgress(sdG);
+            lpi_45_be_dast_avardan_dahezar_shojaat.SetProgress((0.0f + _SH) / 10000);
         }
 
 		if(_SH >= 100000 )
@@ -936,8 +894,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_46_be_dast_avardan_sadhezar_shojaat.text = matn_btn_dar_hale_kasb;
             img_sabt_46_be_dast_avardan_sadhezar_shojaat.sprite = sprite_ghahvei;
             Txt_46_be_dast_avardan_sadhezar_shojaat.text = _SH + "/" + 100000;
-            float sdH = (0.0f + _SH) / 100000;
-            lpi_46_be_dast_avardan_sadhezar_shojaat.SetProgress(sdH);
+            lpi_46_be_dast_avardan_sadhezar_shojaat.SetProgress((0.0f + _SH) / 100000);
         }
 
 		if(_SH >= 200000 )
@@ -953,8 +910,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_47_be_dast_avardan_divisthezar_shojaat.text = matn_btn_dar_hale_kasb;
             img_sabt_47_be_dast_avardan_divisthezar_shojaat.sprite = sprite_ghahvei;
             Txt_47_be_dast_avardan_divisthezar_shojaat.text = _SH + "/" + 200000;
-            float sdI = (0.0f + _SH) / 200000;
-            lpi_47_be_dast_avardan_divisthezar_shojaat.SetProgress(sdI);
+            lpi_47_be_dast_avardan_divisthezar_shojaat.SetProgress((0.0f + _SH) / 200000);
         }
 
 		if(_SH >= 500000 )
@@ -970,8 +926,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_48_be_dast_avardan_ponsadhezar_shojaat.text = matn_btn_dar_hale_kasb;
             img_sabt_48_be_dast_avardan_ponsadhezar_shojaat.sprite = sprite_ghahvei;
             Txt_48_be_dast_avardan_ponsadhezar_shojaat.text = _SH + "/" + 500000;
-            float sdJ = (0.0f + _SH) / 500000;
-            lpi_48_be_dast_avardan_ponsadhezar_shojaat.SetProgress(sdJ);
+            lpi_48_be_dast_avardan_ponsadhezar_shojaat.SetProgress((0.0f + _SH) / 500000);
         }
 
 		if(_SH >= 1000000 )
@@ -987,8 +942,7 @@ public partial class Dastavardha : MonoBehaviour {
 			Txt_btn_49_be_dast_avardan_yekmilyoon_shojaat.text = matn_btn_dar_hale_kasb;
             img_sabt_49_be_dast_avardan_yekmilyoon_shojaat.sprite = sprite_ghahvei;
             Txt_49_be_dast_avardan_yekmilyoon_shojaat.text = _SH + "/" + 1000000;
-            float sdK = (0.0f + _SH) / 1000000;
-            lpi_49_be_dast_avardan_yekmilyoon_shojaat.SetProgress(sdK);
+            lpi_49_be_dast_avardan_yekmilyoon_shojaat.SetProgress((0.0f + _SH) / 1000000);
         }
 
 		// 10,000,000 is still below 16,777,216, so both the target and every smaller count are
@@ -1007,8 +961,7 @@ public partial class Dastavardha : MonoBehaviour {
             img_sabt_50_be_dast_avardan_dahmilyoon_shojaat.sprite = sprite_ghahvei;
             Txt_50_be_dast_avardan_dahmilyoon_shojaat.text = _SH + "/" + 10000000;
             // Example: 2,500,000 gives 2,500,000 / 10,000,000 = 0.25.
-            float sdL = (0.0f + _SH) / 10000000;
-            lpi_50_be_dast_avardan_dahmilyoon_shojaat.SetProgress(sdL);
+            lpi_50_be_dast_avardan_dahmilyoon_shojaat.SetProgress((0.0f + _SH) / 10000000);
         }
 
 	// saber is local and rebuilt on every call, so the badge always matches the current flags and
