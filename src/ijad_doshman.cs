@@ -305,7 +305,7 @@ public class ijad_doshman : MonoBehaviour
 				int jam_ghanimat = __decode ("__GH");
 				int jam_shojaat = __decode ("__SH");
 				jam_ghanimat = jam_ghanimat + ghanimat_head_shoot + ghanimat_koshtan + ghanimat_enfejar_tank + ghanimat_etmam_moj + ghanimat_head_shoot_posh_sar_ham;
-				jam_shojaat = jam_shojaat + shojaat_head_shoot + shojaat_koshtan + shojaat_enfejar_tank + shojaat_etmam_moj + shojaat_head_shoot_posht_sar_ham;
+				jam_shojaat = jam_shojaat + shojaat;
 				__code ("__GH", jam_ghanimat);
 				__code ("__SH", jam_shojaat);
 				string fasele = "    ";
